@@ -1,0 +1,9 @@
+namespace fensaren.Integration.DTO.Settings
+{
+    public enum SettingLevelEnum
+    {
+        All,
+        Chain,
+        Property
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALVEVO.InstructionManager.Components
+{
+    public interface IComponent<TComponentFactory>
+    {
+        void Process();
+
+        void GenerateResponseData();
+    }
+}

@@ -1,0 +1,7 @@
+namespace JALVEVO.InstructionManager.Components
+{
+    public interface IFactory<TComponentFactory>
+    {
+        TComponent Create<TComponent>() where TComponent : IComponent<TComponentFactory>, new();
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace fensaren.Integration.DTO.ArchiveService.ObjectContainers
+{
+    [DataContract]
+    public class AgentFileDeleteResponseInfo : AgentResponseInfo
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace fensaren.Integration.DTO.ArchiveService.Objects
+{
+    public enum AgentRequestStates
+    {
+        Unknown,
+
+        New,
+        Processing,
+        Finished,
+        Terminated,
+        TimeOut
+    }
+}

@@ -1,0 +1,10 @@
+namespace fensaren.Integration.DTO.ArchiveService.Objects
+{
+    public enum ImportStatusNotificationStatus
+    {
+        Unknown,
+
+        Sent,
+        SendFailed
+    }
+}

@@ -1,0 +1,9 @@
+namespace fensaren.Integration.DTO.ArchiveService.Objects
+{
+    public enum ImportStatusNotificationType
+    {
+        Email,
+
+        Phone
+    }
+}

@@ -1,0 +1,9 @@
+namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileUploads
+{
+    public class FileUpload
+    {
+        public FileUpload()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
+{
+	public class FileWatcherBase
+	{
+		public FileWatcherBase()
+		{
+		}
+	}
+}

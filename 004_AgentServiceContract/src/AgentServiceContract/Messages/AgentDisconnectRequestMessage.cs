@@ -1,0 +1,10 @@
+namespace fensaren.JALVEVO.Integration.AgentServiceContract.Messages
+{
+    using System.Runtime.Serialization;
+    using System.ServiceModel;
+
+    [DataContract]
+    public class AgentDisconnectRequestMessage : WSRequestMessage
+    {
+    }
+}

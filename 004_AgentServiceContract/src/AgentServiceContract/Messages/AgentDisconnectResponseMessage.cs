@@ -1,0 +1,8 @@
+namespace fensaren.JALVEVO.Integration.AgentServiceContract.Messages
+{
+    using System.ServiceModel;
+
+    public class AgentDisconnectResponseMessage : WSResponseMessage
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace fensaren.JALVEVO.Integration.AgentServiceContract.Messages
+{
+    using System.Runtime.Serialization;
+    using System.ServiceModel;
+
+    [DataContract]
+    public class InstructionRequestMessage : WSRequestMessage
+    {
+
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+
+namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services {
+    public enum InstructionCommandName {
+        None,
+        C_Config,
+        C_Batch,
+        C_Logging,
+        C_FileGet,
+        C_FileDelete,
+        C_FilePut,
+        C_CopyFile,
+        C_UpgradeAgent,
+        C_Tree,
+        C_Continue
+    }
+
+    public class InstructionCommand {
+        public InstructionCommand() : this(InstructionCommandName.None) {
+        }
+
+        public InstructionCommand(InstructionCommandName commandName) {
+            this.CommandName = commandName;
+            this.CommandArguments = new List<InstructionCommandArgument>();
+        }
+
+        public InstructionCommandName CommandName { get; set; }
+
+        public List<InstructionCommandArgument> CommandArguments { get; set; }
+    }
+
+    public class InstructionCommandArgument {
+        public InstructionCommandArgument() : this(String.Empty, String.Empty) {
+        }
+
+        public InstructionCommandArgument(string argumentName, string argumentValue) {
+            this.ArgumentName = argumentName;
+            this.ArgumentValue = argumentValue;
+        }
+
+        public string ArgumentName { get; set; }
+
+        public string ArgumentValue { get; set; }
+    }
+}
