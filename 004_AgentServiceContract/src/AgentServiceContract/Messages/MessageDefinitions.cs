@@ -20,7 +20,9 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Messages
     {
         None = 0,
         Warning = 1,
-        Error = 2
+        Error = 2,
+        Server = 3,
+        SystemException = 4
     }
 
     [Flags]

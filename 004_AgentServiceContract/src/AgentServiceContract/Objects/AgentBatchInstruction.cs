@@ -2,20 +2,6 @@ using System;
 using System.Collections.Generic;
 
 namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services {
-    public enum InstructionCommandName {
-        None,
-        C_Config,
-        C_Batch,
-        C_Logging,
-        C_FileGet,
-        C_FileDelete,
-        C_FilePut,
-        C_CopyFile,
-        C_UpgradeAgent,
-        C_Tree,
-        C_Continue
-    }
-
     public class InstructionCommand {
         public InstructionCommand() : this(InstructionCommandName.None) {
         }

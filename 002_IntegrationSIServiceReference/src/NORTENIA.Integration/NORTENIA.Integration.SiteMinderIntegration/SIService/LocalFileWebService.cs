@@ -1,4 +1,6 @@
 namespace fensaren.Integration.SIServiceReference.SIService {
+    using fensaren.Integration.DTO.ArchiveService;
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="SIService.ILocalFileWebService")]
     public interface ILocalFileWebService {

@@ -1,6 +1,7 @@
 namespace fensaren.Integration.SIServiceReference.SIService {
     using System.Runtime.Serialization;
     using System;
+    using fensaren.Integration.DTO.ArchiveService;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="DaysOfTheWeek", Namespace="http://schemas.datacontract.org/2004/07/Microsoft.Win32.TaskScheduler")]

@@ -50,6 +50,57 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services
         /// <summary>
         /// 推送代理配置
         /// </summary>
-        Configuration = 9
+        Configuration = 9,
+
+        C_Config,
+        C_Batch,
+        C_Logging,
+        C_FileGet,
+        C_FileDelete,
+        C_FilePut,
+        C_CopyFile,
+        C_UpgradeAgent,
+        C_Tree,
+        C_Continue,
+
+        /// <summary>
+        /// Create batches
+        /// </summary>
+        CreateBatches,
+
+        /// <summary>
+        /// History of the agent
+        /// </summary>
+        GetAgentHistory,
+
+        /// <summary>
+        /// List folders: the value of Tree
+        /// </summary>
+        GetAllFiles = Tree,
+
+        /// <summary>
+        /// Send the named files to the server: the value of GetFile
+        /// </summary>
+        GetSpecifiedFiles = GetFile,
+
+        /// <summary>
+        /// Download files from the server to the agent: the value of PutFile
+        /// </summary>
+        UploadFile = PutFile,
+
+        /// <summary>
+        /// Run the batches: the value of Maintenance
+        /// </summary>
+        RunBatchCommand = Maintenance,
+
+        /// <summary>
+        /// Report the agent's configuration: the value of Configuration
+        /// </summary>
+        TestConnection = Configuration,
+
+        /// <summary>
+        /// Undefined: the value of None
+        /// </summary>
+        Undefined = None
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Common;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization.Attributes;
 using fensaren.Integration.DTO.EmailService;

@@ -1,6 +1,6 @@
 using System.Xml;
 using System.Xml.Serialization;
-using fensaren.JALVEVO.Integration.Core.CoreEnums;
+using static fensaren.JALVEVO.Integration.Core.CoreEnums;
 
 namespace fensaren.Integration.DTO.Settings.InterfaceObjects
 {

@@ -1,5 +1,6 @@
 namespace fensaren.Integration.SIServiceReference.SIService {
     using System;
+    using MongoDB.Bson;
     
     
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
