@@ -9,7 +9,7 @@
 //   update/<agent key>.xml          the AgentAutoUpdate offered to the agent
 //   uploads/<agent key>/            files uploaded by the agent, by target file name
 //                                   (instruction-<id>/<name> for a file sent for an instruction)
-//   responses/<agent key>/          the instruction responses, one XML file each
+//   responses/<agent key>/          the instruction responses, one XML file each (InstructionResponseDataMessage)
 //   logs/<agent key>.log            the agent's log events
 namespace AgentServer
 {
@@ -37,9 +37,10 @@ namespace AgentServer
         }
 
         /// <summary>
-        /// Hosts the service on http://127.0.0.1:port/AgentServer/ClientService and .../LogService.
+        /// Hosts the service on http://127.0.0.1:port/AgentServer/ClientService and .../LogService,
+        /// a host for each contract (Mono's WCF answers the first contract of a host only).
         /// </summary>
-        public static ServiceHost Open(string folder, int port)
+        public static ServiceHost[] Open(string folder, int port)
         {
             var binding = new BasicHttpBinding
             {
@@ -48,9 +49,18 @@ namespace AgentServer
                 ReaderQuotas = { MaxArrayLength = int.MaxValue, MaxStringContentLength = int.MaxValue }
             };
             var baseAddress = string.Format("http://127.0.0.1:{0}/AgentServer/", port);
-            var host = new ServiceHost(new AgentServerService(folder));
-            host.AddServiceEndpoint(typeof(IClientServicePassive), binding, baseAddress + "ClientService");
-            host.AddServiceEndpoint(typeof(IWcfLogAppenderService), binding, baseAddress + "LogService");
+            var service = new AgentServerService(folder);
+            return new[]
+            {
+                OpenHost(service, typeof(IClientServicePassive), binding, baseAddress + "ClientService"),
+                OpenHost(service, typeof(IWcfLogAppenderService), binding, baseAddress + "LogService")
+            };
+        }
+
+        private static ServiceHost OpenHost(AgentServerService service, Type contract, BasicHttpBinding binding, string address)
+        {
+            var host = new ServiceHost(service);
+            host.AddServiceEndpoint(contract, binding, address);
             host.Open();
             return host;
         }
@@ -133,8 +143,7 @@ namespace AgentServer
             var data = response.InstructionResponseData;
             var folder = Directory.CreateDirectory(Path.Combine(m_folder, "responses", key)).FullName;
             var path = Path.Combine(folder, string.Format("{0}-{1}-{2:HHmmssfff}.xml", data.InstructionId, data.InstructionCommand, DateTime.Now));
-            WriteObject(data, path, typeof(InstructionResponseDataMessage).GetCustomAttributes(typeof(KnownTypeAttribute), false)
-                .Cast<KnownTypeAttribute>().Select(p => p.Type));
+            WriteObject(response, path);
             Print(key, string.Format("response to instruction {0} ({1}) recorded in {2}", data.InstructionId, data.InstructionCommand, path));
         }
 
@@ -305,11 +314,11 @@ namespace AgentServer
             }
         }
 
-        private static void WriteObject(object value, string path, IEnumerable<Type> knownTypes = null)
+        private static void WriteObject(object value, string path)
         {
             using (var stream = File.Create(path))
             {
-                new DataContractSerializer(value.GetType(), knownTypes).WriteObject(stream, value);
+                new DataContractSerializer(value.GetType()).WriteObject(stream, value);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace AgentServer
                 return 2;
             }
             var port = args.Length > 1 ? int.Parse(args[1]) : 8731;
-            var host = AgentServerService.Open(args[0], port);
+            var hosts = AgentServerService.Open(args[0], port);
             Console.WriteLine("Agent server stand-in on http://127.0.0.1:{0}/AgentServer/ serving {1}", port, args[0]);
 
             var stopRequested = new ManualResetEvent(false);
@@ -36,7 +36,10 @@ namespace AgentServer
             }) { IsBackground = true }.Start();
 
             stopRequested.WaitOne();
-            host.Close();
+            foreach (var host in hosts)
+            {
+                host.Close();
+            }
             return 0;
         }
     }

@@ -191,6 +191,9 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core
                 case InstructionCommandName.CreateBatches:
                 case InstructionCommandName.RunBatchCommand:
                 case InstructionCommandName.TestConnection:
+                case InstructionCommandName.DeleteFile:
+                case InstructionCommandName.CopyFile:
+                case InstructionCommandName.UpdateChannel:
                     AgentServiceClient.ResponseInstruction(e.InstructionResponse);
                     break;
 

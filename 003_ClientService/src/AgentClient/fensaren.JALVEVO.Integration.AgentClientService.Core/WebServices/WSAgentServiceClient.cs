@@ -319,7 +319,8 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
                 }
 
                 JALVEVOLogging.DefaultInstance.Log(JALVEVOLogging.MessageType.Warn,
-                    string.Format("Cannot connect to the agent server through {0}.", protocol.WsEndpointName));
+                    string.Format("Cannot connect to the agent server through {0}. {1}", protocol.WsEndpointName,
+                        response != null && response.Error != null ? response.Error.Exception ?? (object)response.Error.ErrorCode : null));
                 protocol = ServiceProtocols.GetNextProtocol(protocol.ProtocolName);
             }
             while (protocol != firstProtocol);

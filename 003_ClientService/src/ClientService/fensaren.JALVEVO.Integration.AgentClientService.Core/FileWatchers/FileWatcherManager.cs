@@ -107,6 +107,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
                 };
                 watcherConfig.FileFilters.Add(pattern, new FileFilterItem() { FileFilter = pattern, NotOlderThan = notOlderThan });
                 fileListWatcher.FileWatcherConfigs.Add(watcherConfig);
+                fileListWatcher.WatcherConfig = watcherConfig;
 
                 fw = fileListWatcher;
                 fw.OnFileInfoChanged += new FileWatcherFileInfoChangedEventHandler(fileWatcher_OnFileInfoChanged);
