@@ -59,7 +59,8 @@ namespace Backend.Tests
             TestServers.WaitFor(() => TestServers.Logged("Could not get file from server"), 30, "the failed update download");
             BackupAfterFailedDownload = File.Exists(Path.Combine(AgentFolder, "Backup", "update.xml"));
             WriteServerObject("update", Update(2, "update-a.txt", "update-b.txt"));
-            TestServers.WaitFor(() => File.Exists(Path.Combine(AgentFolder, "update-b.txt")), 60, "the updater");
+            TestServers.WaitFor(() => File.Exists(Path.Combine(AgentFolder, "update-b.txt"))
+                && Directory.GetFiles(Path.Combine(AgentFolder, "Inbox")).Length == 0, 60, "the updater");
 
             WatcherBeforeBatchChange = ClientApplication.FileWatcherManager[SalesFolder];
             WriteServerObject("config", Config(new AgentBatch { AgentBatchId = 2, RunInterval = 60, Commands = { new AgentBatchCommand { CommandText = "echo" } } }));
@@ -67,8 +68,8 @@ namespace Backend.Tests
             BatchAfterChange = ClientApplication.BatchCommandManager.GetAgentBatchById(2);
             WatcherAfterBatchChange = ClientApplication.FileWatcherManager[SalesFolder];
 
-            TestServers.WaitFor(() => Uploaded("hotel_sales-2.csv") != null && Uploaded("report-a.txt") != null
-                && TestServers.Logged("File was ignored because it is empty"), 200, "the uploads");
+            TestServers.WaitFor(() => FileWatcherStateManager.IsFileUploaded(Path.Combine(SalesFolder, "sales-2.csv"))
+                && !File.Exists(Path.Combine(ReportFolder, "report-a.txt")) && TestServers.Logged("File was ignored because it is empty"), 200, "the uploads");
             ClientApplication.StopApplication();
             FileStatesAfterStop = File.ReadAllText(Path.Combine(AgentFolder, "FileStates.txt"));
         }

@@ -1,4 +1,5 @@
 using System.Linq;
+using fensaren.JALVEVO.Integration.AgentServiceContract.Messages;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Builders;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services;
 using Xunit;
@@ -41,6 +42,8 @@ namespace Backend.Tests
             Assert.True(older.VersionNumber < newer.VersionNumber);
             Assert.True(newer.VersionNumber < nextMajor.VersionNumber);
             Assert.Equal("1.0002.0010.0000", newer.VersionString);
+            Assert.True(new AgentGetAutoUpdateRequestMessage { Version = 1, MajorBuild = 2, MinorBuild1 = 9 }.VersionNumber < newer.VersionNumber);
+            Assert.Equal(older.VersionNumber, new AgentGetAutoUpdateRequestMessage { Version = 1, MajorBuild = 2, MinorBuild1 = 9 }.VersionNumber);
         }
 
         private static AgentConfig SampleConfig()

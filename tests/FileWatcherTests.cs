@@ -41,4 +41,39 @@ namespace Backend.Tests
             }
         }
     }
+
+    public class WorkingTimeTests
+    {
+        [Fact]
+        public void OutsideTheWorkingTimeNoFileIsReported()
+        {
+            var folder = TestServers.NewFolder("afterhours");
+            File.WriteAllText(Path.Combine(folder, "late.csv"), "1");
+            var now = DateTime.Now.TimeOfDay;
+            var manager = new FileWatcherManager();
+            var reported = 0;
+            manager.OnFileChanged += (sender, e) => reported++;
+            if (now < TimeSpan.FromHours(12))
+            {
+                manager.SetWorkingTime(now.Add(TimeSpan.FromHours(1)), now.Add(TimeSpan.FromHours(2)));
+            }
+            else
+            {
+                manager.SetWorkingTime(now.Subtract(TimeSpan.FromHours(2)), now.Subtract(TimeSpan.FromHours(1)));
+            }
+            try
+            {
+                manager.AddWatcher(folder, "*.csv", 1);
+                manager.ProcessExistentFiles();
+
+                Assert.True(TestServers.Logged("File changed detected, but Agent is not in Working time period"));
+                System.Threading.Thread.Sleep(65000);
+                Assert.Equal(0, reported);
+            }
+            finally
+            {
+                manager.ClearWatcher();
+            }
+        }
+    }
 }

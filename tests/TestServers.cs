@@ -5,9 +5,11 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.ServiceModel;
 using System.Threading;
 using System.Xml.Linq;
 using AgentServer;
+using fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices;
 using fensaren.JALVEVO.Integration.AgentClientService.Core;
 using log4net.Appender;
 using log4net.Config;
@@ -29,9 +31,12 @@ namespace Backend.Tests
 
         static TestServers()
         {
+            // the stand-ins answer in this process: enough pool threads for both ends of each call
+            ThreadPool.SetMinThreads(64, 64);
             var agentServerPort = FreePort();
             SetEndpointPorts(name => name == "WCFClientService" ? FreePort() : agentServerPort);
             AgentServerService.Open(AgentServerFolder, agentServerPort);
+            WarmUp(() => new WcfLogAppenderProxy("HTTPWCFLogAppenderService").SayHello("tests"));
 
             BasicConfigurator.Configure(Log);
             ApplicationConfig.AgentKey = AgentKey;
@@ -42,6 +47,27 @@ namespace Backend.Tests
         public static string NewFolder(string name)
         {
             return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "backend-tests", name + "-" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        /// <summary>
+        /// Makes the first call to a stand-in hosted here: under Mono it can take seconds and fail once.
+        /// </summary>
+        public static void WarmUp(Action call)
+        {
+            for (int attempt = 1; ; attempt++)
+            {
+                try
+                {
+                    call();
+                    return;
+                }
+                catch (CommunicationException) when (attempt < 3)
+                {
+                }
+                catch (IOException) when (attempt < 3)
+                {
+                }
+            }
         }
 
         public static bool Logged(string text)
@@ -79,7 +105,7 @@ namespace Backend.Tests
             configSystem.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(configSystem, null);
         }
 
-        private static int FreePort()
+        public static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -330,9 +330,10 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
 
         private void PollProc()
         {
+            var sleepCount = PollInterval * 1000 / SLEEP_TIME_INTERVAL;
             while (!m_bExit)
             {
-                for (int i = 0; i < PollInterval * 1000 / SLEEP_TIME_INTERVAL && !m_bExit; i++)
+                for (int i = 0; i < sleepCount && !m_bExit; i++)
                 {
                     Thread.Sleep(SLEEP_TIME_INTERVAL);
                 }
