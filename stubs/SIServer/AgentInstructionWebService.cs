@@ -131,27 +131,27 @@ namespace SIServer
 
         #region Task-based operations (not answered under Mono)
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileListResponseInfo> GetRemoteFileListAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileListRequestInfo requestInfo)
+        public Task<AgentFileListResponseInfo> GetRemoteFileListAsync(AgentFileListRequestInfo requestInfo)
         {
             return Task.FromResult(GetRemoteFileList(requestInfo));
         }
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileDownloadRepsonseInfo> DownloadRemoteFilesAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileDownloadRequestInfo requestInfo)
+        public Task<AgentFileDownloadRepsonseInfo> DownloadRemoteFilesAsync(AgentFileDownloadRequestInfo requestInfo)
         {
             return Task.FromResult(DownloadRemoteFiles(requestInfo));
         }
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileDeleteResponseInfo> DeleteRemoteFilesAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileDeleteRequestInfo requestInfo)
+        public Task<AgentFileDeleteResponseInfo> DeleteRemoteFilesAsync(AgentFileDeleteRequestInfo requestInfo)
         {
             return Task.FromResult(DeleteRemoteFiles(requestInfo));
         }
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileListResponseInfo> GetAgentOutboxListAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileListRequestInfo requestInfo)
+        public Task<AgentFileListResponseInfo> GetAgentOutboxListAsync(AgentFileListRequestInfo requestInfo)
         {
             return Task.FromResult(GetAgentOutboxList(requestInfo));
         }
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileListResponseInfo> DownloadAgentOutboxFilesAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.AgentFileDownloadRequestInfo requestInfo)
+        public Task<LocalFileListResponseInfo> DownloadAgentOutboxFilesAsync(AgentFileDownloadRequestInfo requestInfo)
         {
             return Task.FromResult(DownloadAgentOutboxFiles(requestInfo));
         }

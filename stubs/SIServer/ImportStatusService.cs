@@ -181,7 +181,7 @@ namespace SIServer
             return Task.FromResult(SyncImportStatusInterfacesForChain(chainGuid));
         }
 
-        public Task<List<fensaren.Integration.DTO.ImportStatus.ImportStatusCheck>> GetInterfacesToCheckAsync()
+        public Task<List<ImportStatusCheck>> GetInterfacesToCheckAsync()
         {
             return Task.FromResult(GetInterfacesToCheck());
         }
@@ -196,7 +196,7 @@ namespace SIServer
             return Task.FromResult(UpdateImportStatus(statusId, statusTypeId));
         }
 
-        public Task<List<fensaren.Integration.DTO.ImportStatus.ImportStatusInformation>> GetImportStatusInformationAsync(string date, string chainGuid, string propertyGuid)
+        public Task<List<ImportStatusInformation>> GetImportStatusInformationAsync(string date, string chainGuid, string propertyGuid)
         {
             return Task.FromResult(GetImportStatusInformation(date, chainGuid, propertyGuid));
         }
@@ -206,12 +206,12 @@ namespace SIServer
             return Task.FromResult(UpdateImportStatusNotUpdated(date, interfaceCode, propertyGuid));
         }
 
-        public Task<List<fensaren.Integration.DTO.ImportStatus.ImportStatusType>> GetImportStatusTypesAsync()
+        public Task<List<ImportStatusType>> GetImportStatusTypesAsync()
         {
             return Task.FromResult(GetImportStatusTypes());
         }
 
-        public Task<List<fensaren.Integration.DTO.ImportStatus.ImportStatusInformation>> GetAllImportStatusInformationAsync(string chainGuid, string propertyGuid, string interfaceCode, string statusTypeId)
+        public Task<List<ImportStatusInformation>> GetAllImportStatusInformationAsync(string chainGuid, string propertyGuid, string interfaceCode, string statusTypeId)
         {
             return Task.FromResult(GetAllImportStatusInformation(chainGuid, propertyGuid, interfaceCode, statusTypeId));
         }

@@ -146,22 +146,22 @@ namespace SIServer
 
         #region Task-based operations (not answered under Mono)
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileListResponseInfo> GetDirectoryContentAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileListRequestInfo requestInfo)
+        public Task<LocalFileListResponseInfo> GetDirectoryContentAsync(LocalFileListRequestInfo requestInfo)
         {
             return Task.FromResult(GetDirectoryContent(requestInfo));
         }
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileListResponseInfo> DeleteLocalFilesAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileDeleteRequestInfo requestInfo)
+        public Task<LocalFileListResponseInfo> DeleteLocalFilesAsync(LocalFileDeleteRequestInfo requestInfo)
         {
             return Task.FromResult(DeleteLocalFiles(requestInfo));
         }
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileListResponseInfo> CopyFilesToAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileCopyRequestInfo requestInfo)
+        public Task<LocalFileListResponseInfo> CopyFilesToAsync(LocalFileCopyRequestInfo requestInfo)
         {
             return Task.FromResult(CopyFilesTo(requestInfo));
         }
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileDownloadResponseInfo> DownloadFileAsync(fensaren.Integration.DTO.ArchiveService.ObjectContainers.LocalFileDownloadRequestInfo requestInfo)
+        public Task<LocalFileDownloadResponseInfo> DownloadFileAsync(LocalFileDownloadRequestInfo requestInfo)
         {
             return Task.FromResult(DownloadFile(requestInfo));
         }
@@ -211,7 +211,7 @@ namespace SIServer
             return Task.FromResult(ArchiveFileAndQueueForImport(request));
         }
 
-        public Task<fensaren.Integration.DTO.ArchiveService.ExportDataInfo> DownloadExportDataAsync(string propertyId, string sessionId)
+        public Task<ExportDataInfo> DownloadExportDataAsync(string propertyId, string sessionId)
         {
             return Task.FromResult(DownloadExportData(propertyId, sessionId));
         }

@@ -215,53 +215,53 @@ namespace SIServer
 
         #region Task-based operations (not answered under Mono)
 
-        public Task<fensaren.Integration.DTO.Settings.ImportInterface> GetImportInterfaceAsync(string fullInterfaceName)
+        public Task<ImportInterface> GetImportInterfaceAsync(string fullInterfaceName)
         {
             return Task.FromResult(GetImportInterface(fullInterfaceName));
         }
 
-        public Task<fensaren.Integration.DTO.Imports.ImportServiceResult> ImportTksAsync(int hierarchyId, int databaseId, string interfaceName, DateTime fromDate, DateTime? toDate)
+        public Task<ImportServiceResult> ImportTksAsync(int hierarchyId, int databaseId, string interfaceName, DateTime fromDate, DateTime? toDate)
         {
             return Task.FromResult(ImportTks(hierarchyId, databaseId, interfaceName, fromDate, toDate));
         }
 
-        public Task<fensaren.Integration.DTO.Imports.ImportServiceResult> ImportOnDemandAsync(int hierarchyId, string databaseName, string interfaceName, DateTime fromDate, DateTime? toDate)
+        public Task<ImportServiceResult> ImportOnDemandAsync(int hierarchyId, string databaseName, string interfaceName, DateTime fromDate, DateTime? toDate)
         {
             return Task.FromResult(ImportOnDemand(hierarchyId, databaseName, interfaceName, fromDate, toDate));
         }
 
-        public Task InsertLogAsync(fensaren.Integration.DTO.Logs.LogModel logModel)
+        public Task InsertLogAsync(LogModel logModel)
         {
             InsertLog(logModel);
             return Task.FromResult(0);
         }
 
-        public Task<List<fensaren.Integration.DTO.Logs.LogModel>> SearchLogsAsync(fensaren.Integration.DTO.Logs.LogSearchModel searchModel)
+        public Task<List<LogModel>> SearchLogsAsync(LogSearchModel searchModel)
         {
             return Task.FromResult(SearchLogs(searchModel));
         }
 
-        public Task<List<fensaren.Integration.DTO.Logs.LogModel>> SearchLogsAllAsync(fensaren.Integration.DTO.Logs.LogSearchModel searchModel)
+        public Task<List<LogModel>> SearchLogsAllAsync(LogSearchModel searchModel)
         {
             return Task.FromResult(SearchLogsAll(searchModel));
         }
 
-        public Task<fensaren.Integration.DTO.MessageQueue.ProcessQueue> GetNextJobAsync()
+        public Task<ProcessQueue> GetNextJobAsync()
         {
             return Task.FromResult(GetNextJob());
         }
 
-        public Task<bool> UpdateProcessQueueAsync(fensaren.Integration.DTO.MessageQueue.ProcessQueue processQueue)
+        public Task<bool> UpdateProcessQueueAsync(ProcessQueue processQueue)
         {
             return Task.FromResult(UpdateProcessQueue(processQueue));
         }
 
-        public Task<int> InsertProcessQueueAsync(fensaren.Integration.DTO.MessageQueue.ProcessQueue processQueue)
+        public Task<int> InsertProcessQueueAsync(ProcessQueue processQueue)
         {
             return Task.FromResult(InsertProcessQueue(processQueue));
         }
 
-        public Task<bool> DeleteProcessQueueAsync(fensaren.Integration.DTO.MessageQueue.ProcessQueue processQueue)
+        public Task<bool> DeleteProcessQueueAsync(ProcessQueue processQueue)
         {
             return Task.FromResult(DeleteProcessQueue(processQueue));
         }
@@ -276,7 +276,7 @@ namespace SIServer
             return Task.FromResult(GetAgentEventTypeExcluedList());
         }
 
-        public Task<fensaren.Integration.DTO.Security.LoginMaintenanceMessage> GetLoginMaintenanceMessageAsync(string databaseGuid)
+        public Task<LoginMaintenanceMessage> GetLoginMaintenanceMessageAsync(string databaseGuid)
         {
             return Task.FromResult(GetLoginMaintenanceMessage(databaseGuid));
         }
@@ -291,12 +291,12 @@ namespace SIServer
             return Task.FromResult(ImportData(propertyId, interfaceName, departmentId, fromDate, toDate));
         }
 
-        public Task<fensaren.Integration.DTO.Settings.Property> GetPropertyInfoAsync(string propertyId)
+        public Task<Property> GetPropertyInfoAsync(string propertyId)
         {
             return Task.FromResult(GetPropertyInfo(propertyId));
         }
 
-        public Task<List<fensaren.Integration.DTO.Logs.LogModel>> GetDistinctLogsAsync()
+        public Task<List<LogModel>> GetDistinctLogsAsync()
         {
             return Task.FromResult(GetDistinctLogs());
         }
@@ -307,7 +307,7 @@ namespace SIServer
             return Task.FromResult(0);
         }
 
-        public Task<List<fensaren.Integration.DTO.ArchiveService.ExportDataInfo>> GetExportTypeListAsync(string module, string propertyId)
+        public Task<List<ExportDataInfo>> GetExportTypeListAsync(string module, string propertyId)
         {
             return Task.FromResult(GetExportTypeList(module, propertyId));
         }
@@ -322,7 +322,7 @@ namespace SIServer
             return Task.FromResult(SayHello(name));
         }
 
-        public Task<fensaren.Integration.DTO.Imports.InterfaceOptionSet.InterfaceOptionSetSettingList> GetInterfaceOptionSetAsync(string fullInterfaceName)
+        public Task<InterfaceOptionSetSettingList> GetInterfaceOptionSetAsync(string fullInterfaceName)
         {
             return Task.FromResult(GetInterfaceOptionSet(fullInterfaceName));
         }

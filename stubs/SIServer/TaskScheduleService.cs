@@ -86,7 +86,7 @@ namespace SIServer
 
         #region Task-based operations (not answered under Mono)
 
-        public Task SetTaskAsync(fensaren.Integration.DTO.TaskSchedule.TaskInfo taskInfo)
+        public Task SetTaskAsync(TaskInfo taskInfo)
         {
             SetTask(taskInfo);
             return Task.FromResult(0);
@@ -97,22 +97,22 @@ namespace SIServer
             return Task.FromResult(DeleteTask(taskName, folderPath));
         }
 
-        public Task<fensaren.Integration.DTO.TaskSchedule.TaskInfo> GetTaskAsync(string taskName, string folderPath)
+        public Task<TaskInfo> GetTaskAsync(string taskName, string folderPath)
         {
             return Task.FromResult(GetTask(taskName, folderPath));
         }
 
-        public Task<List<fensaren.Integration.DTO.TaskSchedule.TaskInfo>> GetTasksAsync()
+        public Task<List<TaskInfo>> GetTasksAsync()
         {
             return Task.FromResult(GetTasks());
         }
 
-        public Task<fensaren.Integration.DTO.TaskSchedule.TaskInfo> GetTaskWithReceiverAsync(string receiverName, string folderPath, string interfaceId)
+        public Task<TaskInfo> GetTaskWithReceiverAsync(string receiverName, string folderPath, string interfaceId)
         {
             return Task.FromResult(GetTaskWithReceiver(receiverName, folderPath, interfaceId));
         }
 
-        public Task<fensaren.Integration.DTO.TaskSchedule.TaskInfo> RunNowAsync(string receiverName, string interfaceId, string folderPath)
+        public Task<TaskInfo> RunNowAsync(string receiverName, string interfaceId, string folderPath)
         {
             return Task.FromResult(RunNow(receiverName, interfaceId, folderPath));
         }
