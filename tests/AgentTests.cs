@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -18,7 +17,7 @@ namespace Backend.Tests
     /// uploads what its watchers find, carries out a queued instruction, takes an offered update, applies a
     /// changed configuration and stops. The tests read what each step left behind.
     /// </summary>
-    public class AgentRun : IDisposable
+    public class AgentRun
     {
         public readonly string Server = TestServers.AgentServerFolder;
         public readonly string SalesFolder = TestServers.NewFolder("sales");
@@ -91,10 +90,6 @@ namespace Backend.Tests
             {
                 return (T)new DataContractSerializer(typeof(T)).ReadObject(stream);
             }
-        }
-
-        public void Dispose()
-        {
         }
 
         private AgentConfig Config(AgentBatch batch)
