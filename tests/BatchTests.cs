@@ -9,7 +9,8 @@ using Xunit;
 namespace Backend.Tests
 {
     /// <summary>
-    /// Runs two batches through BatchCommandManager once: one that writes a file, one that outlasts its time-out.
+    /// Runs three batches through BatchCommandManager: one that writes a file, one that writes more than a pipe
+    /// holds, one that outlasts its time-out; a fourth batch, added while that one runs, runs in the next round.
     /// </summary>
     public class BatchRun : IDisposable
     {
@@ -29,11 +30,18 @@ namespace Backend.Tests
             });
             m_manager.AddAgentBatch(new AgentBatch
             {
+                AgentBatchId = 103, BatchName = "talks", RunInterval = 1, RunTimeOut = 1,
+                Commands = { new AgentBatchCommand { CommandText = "seq 1 100000" } }
+            });
+            m_manager.AddAgentBatch(new AgentBatch
+            {
                 AgentBatchId = 102, BatchName = "hangs", RunInterval = 1, RunTimeOut = 0,
                 Commands = { new AgentBatchCommand { CommandText = "sleep 600" } }
             });
             m_manager.Start();
-            TestServers.WaitFor(() => TestServers.Logged("The batch 102 completed"), 120, "both batches");
+            TestServers.WaitFor(() => TestServers.Logged("Running batch for AgentBatchId=102"), 120, "the batch that hangs");
+            m_manager.AddAgentBatch(new AgentBatch { AgentBatchId = 104, RunInterval = 1, RunTimeOut = 1, Commands = { new AgentBatchCommand { CommandText = "echo" } } });
+            TestServers.WaitFor(() => TestServers.Logged("The batch 104 completed"), 180, "the batch added while another ran");
         }
 
         public void Dispose()
@@ -56,6 +64,8 @@ namespace Backend.Tests
         {
             Assert.Equal("done", File.ReadAllText(Path.Combine(m_run.Folder, "effect.txt")).Trim());
             Assert.True(TestServers.Logged("Batch result for AgentBatchId=101, BatchName='writes'. Data: hello from batch"));
+            Assert.True(TestServers.Logged("Batch result for AgentBatchId=103, BatchName='talks'. Data: 1\n2\n"));
+            Assert.False(TestServers.Logged("AgentBatchId=103, BatchName='talks' has been killed"));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using fensaren.Integration.DTO.ArchiveService.ObjectContainers;
 using fensaren.Integration.DTO.ArchiveService.Objects;
@@ -18,6 +19,7 @@ namespace Backend.Tests
             var note = new Note { Contents = "<div>Room <b>101</b><p>late&amp;noisy</p><script>alert(1)</script><!-- hidden --></div>" };
 
             Assert.Equal("Room 101\r\nlate&noisy", note.ContentPlainText);
+            Assert.Equal("", new Note().ContentPlainText);
         }
 
         [Fact]
@@ -27,6 +29,19 @@ namespace Backend.Tests
 
             Assert.Equal(Path.Combine("/data/cargobay", "chain", "hotel", @"Data\Copied", "20260131"),
                 hotel.GetCopiedLocationForDate(new DateTime(2026, 1, 31)));
+        }
+
+        [Fact]
+        public void HotelAdapterNamesTravelAsText()
+        {
+            var hotel = new HotelInfoItem { HotelAdapters = { new HotelAdapterItem { PropertyName = "Harbour", AdapterName = "OPERA", CategoryName = "Revenue" } } };
+            var serializer = new DataContractSerializer(typeof(HotelInfoItem));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, hotel);
+            stream.Position = 0;
+
+            var adapter = ((HotelInfoItem)serializer.ReadObject(stream)).HotelAdapters.Single();
+            Assert.Equal(new[] { "Harbour", "OPERA", "Revenue" }, new[] { adapter.PropertyName, adapter.AdapterName, adapter.CategoryName });
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using fensaren.JALVEVO.Integration.CommonLib.Helpers;
 using log4net;
@@ -42,6 +43,17 @@ namespace Backend.Tests
             logging.Log(text + " 20");
             TestServers.WaitFor(() => ServerLog().Contains(text + " 20"), 30, "the queued events");
             Assert.Contains("INFO Queued - " + text + " 0", ServerLog());
+        }
+
+        [Fact]
+        public void EventsLoggedWhileFlushesRunAreAllShipped()
+        {
+            var logging = AgentLogging("Busy");
+            var text = "busy " + Guid.NewGuid();
+
+            Parallel.For(0, 100, i => logging.Log(JALVEVOLogging.MessageType.Warn, text + " " + i + "."));
+
+            TestServers.WaitFor(() => Enumerable.Range(0, 100).All(i => ServerLog().Contains(text + " " + i + ".")), 60, "every event");
         }
 
         private static JALVEVOLogging AgentLogging(string name)

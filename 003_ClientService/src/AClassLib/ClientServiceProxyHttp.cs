@@ -38,6 +38,17 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             clientService.Dispose();
         }
         /// <summary>
+        ///     Abort the proxy that a failed call or closing left open or faulted; a closed proxy stays closed
+        /// </summary>
+        /// <param name="clientService"></param>
+        private void AbortProxy(ClientServiceProxyPassive clientService)
+        {
+            if (clientService != null)
+            {
+                clientService.Abort();
+            }
+        }
+        /// <summary>
         ///     Set the credentials
         /// </summary>
         /// <param name="clientService"></param>
@@ -66,10 +77,11 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
 
         public AgentConnectResponseMessage Connect(AgentConnectRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
                 // Create the proxy
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 // Call the method
                 var response = clientService.Connect(request);
@@ -93,15 +105,20 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.Connect", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
             return null;
         }
 
         public AgentDisconnectResponseMessage Disconnect(AgentDisconnectRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
                 // Create the proxy
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 // Call the method
                 var response = clientService.Disconnect(request);
@@ -121,15 +138,20 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.Disconnect", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
             return null;
         }
 
         public AgentPingResponseMessage PingServer(AgentPingRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
                 // Create the proxy
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 // Call the method
                 var response = clientService.PingServer(request);
@@ -149,15 +171,20 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.PingServer", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
             return null;
         }
 
         public void ClientConfigurationApplied(string agentKey)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
                 // Create the proxy
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 // Call the method
                 clientService.ClientConfigurationApplied(agentKey);
@@ -170,14 +197,19 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.ClientConfigurationApplied", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
         }
 
         public AgentConfigResponseMessage GetAgentConfiguration(AgentConfigRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
                 // Create the proxy
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 // Call the method
                 var response = clientService.GetAgentConfiguration(request);
@@ -197,15 +229,20 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.GetAgentConfiguration", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
             return null;
         }
 
         public AgentFileUploadResponseMessage UploadFile(AgentFileUploadRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
                 // Create the proxy
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 // Call the method
                 var response = clientService.UploadFile(request);
@@ -225,14 +262,19 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.UploadFile", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
             return null;
         }
         public AgentFileUploadResponseMessage UploadBigFile(AgentFileUploadRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
                 // Create the proxy
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 // Call the method
                 var response = clientService.UploadBigFile(request);
@@ -256,15 +298,20 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.UploadFileBigFile", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
             return null;
         }
 
         public AgentFileDownloadResponseMessage DownloadFile(AgentFileDownloadRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
                 // Create the proxy
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 // Call the method
                 AgentFileDownloadResponseMessage response = clientService.DownloadFile(request);
@@ -284,14 +331,19 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.DownloadFile", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
             return null;
         }
 
         public AgentGetAutoUpdateResponseMessage GetAutoUpdate(AgentGetAutoUpdateRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
-                var clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 var response = clientService.GetAutoUpdate(request);
 
@@ -303,14 +355,19 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.GetAutoUpdate", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
             return null;
         }
 
         public void NotifyInstructionResponse(InstructionResponseDataMessage response)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
-                ClientServiceProxyPassive clientService = CreateProxy();
+                clientService = CreateProxy();
                 clientService.NotifyInstructionResponse(response);
                 DisposeProxy(clientService);
             }
@@ -318,13 +375,18 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.NotifyInstructionResponse", exc);
             }
+            finally
+            {
+                AbortProxy(clientService);
+            }
         }
 
         public InstructionResponseDataMessage GetAgentInstructions(InstructionRequestMessage request)
         {
+            ClientServiceProxyPassive clientService = null;
             try
             {
-                ClientServiceProxyPassive clientService = CreateProxy();
+                clientService = CreateProxy();
 
                 InstructionResponseDataMessage result = clientService.GetAgentInstructions(request);
 
@@ -335,6 +397,10 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             catch (Exception exc)
             {
                 JALVEVOLogging.DefaultInstance.LogException("ClientServiceProxy.GetAgentInstructions", exc);
+            }
+            finally
+            {
+                AbortProxy(clientService);
             }
             return null;
         }

@@ -21,7 +21,7 @@ namespace fensaren.Integration.DTO.Notes
         public string ConvertHtml(string html)
         {
             HtmlDocument doc = new HtmlDocument();
-            doc.LoadHtml(html);
+            doc.LoadHtml(html ?? string.Empty);
 
             StringWriter sw = new StringWriter();
             ConvertTo(doc.DocumentNode, sw);

@@ -20,6 +20,7 @@ namespace log4net.Appender
     {
         private Queue<LoggingEvent> eventQueue;
         private WcfLogAppenderProxy proxyInstance;
+        private readonly object flushLock = new object();
 
         /// <summary>
         /// Gets or sets logging level on which the Appender will flush the logging events.
@@ -80,7 +81,10 @@ namespace log4net.Appender
         /// <param name="loggingEvent">Logging Event passed by the logger</param>
         protected override void Append(LoggingEvent loggingEvent)
         {
-            this.eventQueue.Enqueue(loggingEvent);
+            lock (this.eventQueue)
+            {
+                this.eventQueue.Enqueue(loggingEvent);
+            }
             if (this.eventQueue.Count > this.QueueSize
                 || loggingEvent.Level.Value >= this.FlushLevel.Value)
             {
@@ -137,57 +141,65 @@ namespace log4net.Appender
         /// </summary>
         private void FlushQueue()
         {
-            try
+            // one flush at a time: the flushes share the proxy
+            lock (this.flushLock)
             {
-                LoggingEventContainerMessage request = new LoggingEventContainerMessage();
-                System.Collections.Generic.IList<LoggingEvent> logEvents = this.eventQueue.ToArray();
-                for (int size = 0; size < logEvents.Count; size++)
+                try
                 {
-                    if (logEvents[size] != null)
+                    LoggingEventContainerMessage request = new LoggingEventContainerMessage();
+                    System.Collections.Generic.IList<LoggingEvent> logEvents;
+                    lock (this.eventQueue)
                     {
-                        LoggingEventContainer eventContainer = new LoggingEventContainer()
+                        logEvents = this.eventQueue.ToArray();
+                        this.eventQueue.Clear();
+                    }
+                    for (int size = 0; size < logEvents.Count; size++)
+                    {
+                        if (logEvents[size] != null)
                         {
-                            Domain = logEvents[size].Domain,
-                            Exception = logEvents[size].GetExceptionString(),
-                            Identity = logEvents[size].Identity,
-                            LoggerName = logEvents[size].LoggerName,
-                            LogLevel = logEvents[size].Level.Name,
-                            Message = logEvents[size].RenderedMessage,
-                            ThreadName = logEvents[size].ThreadName,
-                            Timestamp = logEvents[size].TimeStamp
-                        };
-                        request.EventContainer.Add(eventContainer);
+                            LoggingEventContainer eventContainer = new LoggingEventContainer()
+                            {
+                                Domain = logEvents[size].Domain,
+                                Exception = logEvents[size].GetExceptionString(),
+                                Identity = logEvents[size].Identity,
+                                LoggerName = logEvents[size].LoggerName,
+                                LogLevel = logEvents[size].Level.Name,
+                                Message = logEvents[size].RenderedMessage,
+                                ThreadName = logEvents[size].ThreadName,
+                                Timestamp = logEvents[size].TimeStamp
+                            };
+                            request.EventContainer.Add(eventContainer);
+                        }
+                    }
+
+                    //identify client based on the Agent's ClientKey
+                    request.AgentInfo.AgentKey = ApplicationConfig.AgentKey;
+
+                    if ((this.ProxyInstance != null) &&
+                        this.ProxyInstance.State != System.ServiceModel.CommunicationState.Faulted)
+                    {
+                        this.ProxyInstance.Append(request);
                     }
                 }
-
-                //identify client based on the Agent's ClientKey
-                request.AgentInfo.AgentKey = ApplicationConfig.AgentKey;
-
-                this.eventQueue.Clear();
-                if ((this.ProxyInstance != null) &&
-                    this.ProxyInstance.State != System.ServiceModel.CommunicationState.Faulted)
+                catch (ObjectDisposedException)
                 {
-                    this.ProxyInstance.Append(request);
+                    this.proxyInstance = null;
                 }
-            }
-            catch (ObjectDisposedException)
-            {
-                this.proxyInstance = null;
-            }
-            catch (Exception)
-            {
-                // At this point, there's not really anything we can do apart from
-                // eat the exception and hope that something else in the app is logging it.
-                // DO NOT attempt to log this exception.
-                // Do nothing.
-            }
-            finally
-            {
-                if (this.proxyInstance != null)
+                catch (Exception)
                 {
-                    this.proxyInstance.Abort();
-                    this.proxyInstance.Close();
-                    proxyInstance = null;
+                    // At this point, there's not really anything we can do apart from
+                    // eat the exception and hope that something else in the app is logging it.
+                    // DO NOT attempt to log this exception.
+                    // Do nothing.
+                }
+                finally
+                {
+                    if (this.proxyInstance != null)
+                    {
+                        this.proxyInstance.Abort();
+                        this.proxyInstance.Close();
+                        proxyInstance = null;
+                    }
                 }
             }
         }

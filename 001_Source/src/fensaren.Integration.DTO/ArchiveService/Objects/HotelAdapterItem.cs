@@ -11,9 +11,9 @@ namespace fensaren.Integration.DTO.ArchiveService.Objects
         public int DatabaseId { get; set; }
         public int SourceDatabase { get; set; }
         public int HierarchyId { get; set; }
-        public int PropertyName { get; set; }
-        public int AdapterName { get; set; }
-        public int CategoryName { get; set; }
+        public string PropertyName { get; set; }
+        public string AdapterName { get; set; }
+        public string CategoryName { get; set; }
         public int Active { get; set; }
         public int ddLoadActive { get; set; }
         public int CurrentTime { get; set; }

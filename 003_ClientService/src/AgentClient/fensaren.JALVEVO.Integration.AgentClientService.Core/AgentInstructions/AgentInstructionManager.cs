@@ -154,11 +154,23 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.AgentInstructions
 
             folderInfo.CreatedTime = folder.CreationTime;
             folderInfo.ModifiedTime = folder.LastWriteTime;
-            foreach (var subFolder in folder.GetDirectories())
+            DirectoryInfo[] subFolders;
+            FileInfo[] files;
+            try
+            {
+                subFolders = folder.GetDirectories();
+                files = folder.GetFiles();
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // a folder the agent may not read is listed without its content
+                return folderInfo;
+            }
+            foreach (var subFolder in subFolders)
             {
                 folderInfo.Children.Add(GetFolderInfo(subFolder));
             }
-            foreach (var file in folder.GetFiles())
+            foreach (var file in files)
             {
                 folderInfo.Children.Add(new AgentRemoteFileInfo
                 {

@@ -73,9 +73,13 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 
 		private Dictionary<string, FileWatcherFileInfo> GetWatcherFileInfos(string path)
 		{
-			if (!this.WatcherFiles.ContainsKey(path))
-				this.WatcherFiles.Add(path, new Dictionary<string, FileWatcherFileInfo>());
-			return this.WatcherFiles[path];
+			// the folder processing and the polling thread share the dictionaries
+			lock (this.WatcherFiles)
+			{
+				if (!this.WatcherFiles.ContainsKey(path))
+					this.WatcherFiles.Add(path, new Dictionary<string, FileWatcherFileInfo>());
+				return this.WatcherFiles[path];
+			}
 		}
 
 		private void WatchFileProc()
@@ -111,15 +115,18 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 			FileWatcherFileInfo watcherFileInfo = null;
 			DirectoryInfo folder = Directory.GetParent(filePath);
 			var watcherFileInfos = this.GetWatcherFileInfos(folder.FullName);
-			if (watcherFileInfos.ContainsKey(fileName))
+			lock (this.WatcherFiles)
 			{
-				watcherFileInfo = watcherFileInfos[fileName];
-				watcherFileInfo.SetFilePath(filePath);
-			}
-			else if (createIfNotExist)
-			{
-				watcherFileInfo = new FileWatcherFileInfo(filePath);
-				watcherFileInfos.Add(fileName, watcherFileInfo);
+				if (watcherFileInfos.ContainsKey(fileName))
+				{
+					watcherFileInfo = watcherFileInfos[fileName];
+					watcherFileInfo.SetFilePath(filePath);
+				}
+				else if (createIfNotExist)
+				{
+					watcherFileInfo = new FileWatcherFileInfo(filePath);
+					watcherFileInfos.Add(fileName, watcherFileInfo);
+				}
 			}
 			return watcherFileInfo;
 		}
@@ -129,7 +136,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 			foreach (FileWatcherConfig config in this.FileWatcherConfigs)
 			{
 				sFilter = config.FileFilters.Keys.FirstOrDefault(p => p.Match(fileName));
-				if (string.IsNullOrEmpty(sFilter))
+				if (!string.IsNullOrEmpty(sFilter))
 				{
 					if (DateTime.Today.Add(config.StartTime) > DateTime.Now || DateTime.Today.Add(config.EndTime) < DateTime.Now)
 					{
@@ -157,10 +164,10 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 					fileInfo = new FileInfo(filePath);
 					if (fileInfo.ExistsEx())
 					{
-						// file age must < NotOlderThan days
+						// file age must < NotOlderThan days, unless 0 (not specified)
 						var filter = config.FileFilters[matchedFilter];
 						DateTime fileChangedTime = fileInfo.LastWriteTime < fileInfo.CreationTime ? fileInfo.CreationTime : fileInfo.LastWriteTime;
-						if (DateTime.Today.AddDays(- filter.NotOlderThan) > fileChangedTime)
+						if (filter.NotOlderThan > 0 && DateTime.Today.AddDays(- filter.NotOlderThan) > fileChangedTime)
 						{
 							// file doesn't satisfy the NotOlderThan condition
 							continue;
@@ -209,17 +216,23 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 				if (this.BExit) break;
 				if (!this.BWorking) continue;
 
-				string[] dirKeys = this.WatcherFiles.Keys.ToArray();
+				string[] dirKeys;
+				lock (this.WatcherFiles)
+					dirKeys = this.WatcherFiles.Keys.ToArray();
 				foreach (string dirKey in dirKeys)
 				{
 
 					if (this.WatcherFiles.ContainsKey(dirKey))
 					{
 						var files = this.WatcherFiles[dirKey];
-						var fileKeys = files.Keys.ToArray();
+						string[] fileKeys;
+						lock (this.WatcherFiles)
+							fileKeys = files.Keys.ToArray();
 						for (int fi = 0; fi < fileKeys.Length; fi++)
 						{
-							var fileInfo = files[fileKeys[fi]];
+							FileWatcherFileInfo fileInfo;
+							lock (this.WatcherFiles)
+								fileInfo = files[fileKeys[fi]];
 							var deleteIt = false;
 
 							if (fileInfo.FileState == WatcherFileState.Unknown ||
@@ -235,7 +248,8 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 							if (deleteIt)
 							{
 								// remove it
-								files.Remove(fileInfo.WatcherFileInfo.Name);
+								lock (this.WatcherFiles)
+									files.Remove(fileInfo.WatcherFileInfo.Name);
 								JALVEVOLogging.DefaultInstance.Log(string.Format("Removing watched file: {0}", fileInfo.WatcherFileInfo.FullName));
 							}
 							else

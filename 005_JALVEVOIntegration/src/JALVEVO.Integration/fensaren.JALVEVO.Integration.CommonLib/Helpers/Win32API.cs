@@ -13,7 +13,11 @@ namespace fensaren.JALVEVO.Integration.CommonLib.Helpers
         [DllImport("Mpr.dll")]
         private static extern int WNetAddConnection2(NETRESOURCE lpNetResource,  string lpPassword, string lpUsername, uint dwFlags);
 
-        public static void NetUse(string shareName, string userName, string passWord)
+        /// <summary>
+        /// Connects to the network share shareName as userName.
+        /// </summary>
+        /// <returns>the result code of WNetAddConnection2: 0 on success.</returns>
+        public static int NetUse(string shareName, string userName, string passWord)
         {
             NETRESOURCE ns = new NETRESOURCE();
 
@@ -24,6 +28,7 @@ namespace fensaren.JALVEVO.Integration.CommonLib.Helpers
             
 
             int ret = WNetAddConnection2(ns, passWord, userName, 0);
+            return ret;
         }
 
         #region Internal structs/enums

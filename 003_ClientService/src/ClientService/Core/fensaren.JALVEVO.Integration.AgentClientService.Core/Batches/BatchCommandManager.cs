@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services;
 using fensaren.JALVEVO.Integration.CommonLib.Helpers;
 
@@ -110,7 +111,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.Batches
 
                 if (m_agentBatches != null && m_agentBatches.Count > 0)
                 {
-                    foreach (AgentBatch agentBatch in m_agentBatches)
+                    foreach (AgentBatch agentBatch in m_agentBatches.ToList())
                     {
                         try
                         {
@@ -158,6 +159,10 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.Batches
                     p.StartInfo.RedirectStandardOutput = true; // redirect standard output
                     p.StartInfo.CreateNoWindow = true; // hide the screen
                     p.Start();
+
+                    // read the output while the batch runs: a full pipe would block it
+                    Task<string> outputReading = p.StandardOutput.ReadToEndAsync();
+                    Task<string> errorReading = p.StandardError.ReadToEndAsync();
 
                     // Runs each command
                     foreach (AgentBatchCommand agentBatchCommand in agentBatch.Commands.OrderBy(cmd => cmd.CommandOrder).ToList())
@@ -231,8 +236,8 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.Batches
 
                     if (success)
                     {
-                        string textOutPut = p.StandardOutput.ReadToEnd();
-                        string textError = p.StandardError.ReadToEnd();
+                        string textOutPut = outputReading.Result;
+                        string textError = errorReading.Result;
                         if (string.IsNullOrWhiteSpace(textError)) textError = "None";
 
                         msg = string.Format("Batch result for AgentBatchId={0}, BatchName='{1}'. Data: {2}. Error: {3}", agentBatch.AgentBatchId, agentBatch.BatchName, textOutPut, textError);

@@ -221,8 +221,11 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
             if (fileInfo != null)
             {
                 fileInfo.SetFilePath(filePath);
-                WatcherFiles.Remove(oldFileName);
-                WatcherFiles.Add(fileName, fileInfo);
+                lock (WatcherFiles)
+                {
+                    WatcherFiles.Remove(oldFileName);
+                    WatcherFiles[fileName] = fileInfo;
+                }
             }
             else
             {
@@ -247,7 +250,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
             {
                 var filter = WatcherConfig.FileFilters[exactPattern];
                 var checkingDate = fileInfo.LastWriteTime < fileInfo.CreationTime ? fileInfo.CreationTime : fileInfo.LastWriteTime;
-                if (DateTime.Today.AddDays(-filter.NotOlderThan) > checkingDate)
+                if (filter.NotOlderThan > 0 && DateTime.Today.AddDays(-filter.NotOlderThan) > checkingDate)
                 {
                     return String.Empty;
                 }
@@ -283,15 +286,19 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
         {
             FileWatcherFileInfo fileInfo = null;
 
-            if (WatcherFiles.ContainsKey(fileName))
+            // the events of the file system watcher and the polling thread share the dictionary
+            lock (WatcherFiles)
             {
-                fileInfo = WatcherFiles[fileName];
-                fileInfo.SetFilePath(filePath);
-            }
-            else if (createIfNotExist)
-            {
-                fileInfo = new FileWatcherFileInfo(filePath);
-                WatcherFiles.Add(fileName, fileInfo);
+                if (WatcherFiles.ContainsKey(fileName))
+                {
+                    fileInfo = WatcherFiles[fileName];
+                    fileInfo.SetFilePath(filePath);
+                }
+                else if (createIfNotExist)
+                {
+                    fileInfo = new FileWatcherFileInfo(filePath);
+                    WatcherFiles.Add(fileName, fileInfo);
+                }
             }
 
             return fileInfo;
@@ -513,9 +520,12 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
                     return;
                 }
 
-                if (!m_fileWatcher.EnableRaisingEvents || !WatcherFiles.Any())
+                lock (WatcherFiles)
                 {
-                    continue;
+                    if (!m_fileWatcher.EnableRaisingEvents || !WatcherFiles.Any())
+                    {
+                        continue;
+                    }
                 }
 
                 if (!BWorking)
@@ -534,16 +544,24 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
                     continue;
                 }
 
-                var watcherFiles = WatcherFiles.Keys.ToArray();
+                string[] watcherFiles;
+                lock (WatcherFiles)
+                {
+                    watcherFiles = WatcherFiles.Keys.ToArray();
+                }
 
                 foreach (var file in watcherFiles)
                 {
-                    if (!WatcherFiles.ContainsKey(file))
+                    FileWatcherFileInfo fileInfo;
+                    lock (WatcherFiles)
                     {
-                        continue;
-                    }
+                        if (!WatcherFiles.ContainsKey(file))
+                        {
+                            continue;
+                        }
 
-                    var fileInfo = WatcherFiles[file];
+                        fileInfo = WatcherFiles[file];
+                    }
                     var removeFile = fileInfo.FileState == WatcherFileState.Unknown || fileInfo.FileState == WatcherFileState.NotExist;
 
                     if (fileInfo.WatcherFileInfo == null || !fileInfo.WatcherFileInfo.ExistsEx())
@@ -553,7 +571,10 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 
                     if (removeFile)
                     {
-                        WatcherFiles.Remove(file);
+                        lock (WatcherFiles)
+                        {
+                            WatcherFiles.Remove(file);
+                        }
                         CommonLib.Helpers.JALVEVOLogging.DefaultInstance.Log( String.Format("Removing watched file: {0}", file) );
                         continue;
                     }
