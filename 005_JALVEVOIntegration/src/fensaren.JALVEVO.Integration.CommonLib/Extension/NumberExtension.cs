@@ -11,20 +11,18 @@ namespace fensaren.JALVEVO.Integration.CommonLib.Extension
         /// <returns/>
         public static string ToFileSizeString(this long source)
         {
-            double dbsource;
-
-            dbsource = System.Convert.ToDouble(source);
+            double dbsource = System.Convert.ToDouble(source);
             if (dbsource >= Math.Pow(1024, 3))//GB
             {
-                return Math.Round((double)dbsource / Math.Pow(1024, 3), 2) + "GB";
+                return Math.Round(dbsource / Math.Pow(1024, 3), 2) + "GB";
             }
             if (dbsource >= Math.Pow(1024, 2))//MB
             {
-                return Math.Round((double)dbsource / Math.Pow(1024, 2), 2) + "MB";
+                return Math.Round(dbsource / Math.Pow(1024, 2), 2) + "MB";
             }
             else if (dbsource >= 1024)//KB
             {
-                return Math.Round((double)dbsource / 1024, 2) + "KB";
+                return Math.Round(dbsource / 1024, 2) + "KB";
             }
             else//B
             {

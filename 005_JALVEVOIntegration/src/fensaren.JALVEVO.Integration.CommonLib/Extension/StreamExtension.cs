@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Security.Cryptography;
 using System.IO;
 
 namespace fensaren.JALVEVO.Integration.CommonLib.Extension

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace fensaren.JALVEVO.Integration.CommonLib.Helpers
@@ -25,10 +24,8 @@ namespace fensaren.JALVEVO.Integration.CommonLib.Helpers
             ns.lpLocalName = null;
             ns.lpRemoteName = shareName;
             ns.lpProvider = null;
-            
 
-            int ret = WNetAddConnection2(ns, passWord, userName, 0);
-            return ret;
+            return WNetAddConnection2(ns, passWord, userName, 0);
         }
 
         #region Internal structs/enums

@@ -19,28 +19,25 @@ namespace fensaren.JALVEVO.Integration.CommonLib.Helpers
         /// <param name="restart">set to true to reset/restart the service automatically.</param>
         public static void SetRecoveryOptions(string serviceName, bool restart)
         {
-          
-                using (Process process = new System.Diagnostics.Process())
-                {
-                    ProcessStartInfo startInfo = process.StartInfo;
+            using (Process process = new Process())
+            {
+                ProcessStartInfo startInfo = process.StartInfo;
 
-                    startInfo.FileName = "sc";
-                    startInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                startInfo.FileName = "sc";
+                startInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-                    string restartOption = restart ? "restart/5000" : "\"\"";
+                string restartOption = restart ? "restart/5000" : "\"\"";
 
-                    string safeServiceName = (serviceName ?? string.Empty).Replace("\"", string.Empty);
+                string safeServiceName = (serviceName ?? string.Empty).Replace("\"", string.Empty);
 
-                    startInfo.Arguments = string.Format("failure \"{0}\" reset= 86400 actions= {1}", safeServiceName, restartOption);
+                startInfo.Arguments = string.Format("failure \"{0}\" reset= 86400 actions= {1}", safeServiceName, restartOption);
 
-                    process.Start();
+                process.Start();
 
-                    process.WaitForExit();
+                process.WaitForExit();
 
-                    int exitCode = process.ExitCode;
-
-                    process.Close();
-                }
+                process.Close();
+            }
         }
     }
 }
