@@ -9,31 +9,31 @@ namespace fensaren.Integration.SIServiceReference
     using fensaren.Integration.DTO.ArchiveService;
     using fensaren.Integration.DTO.Imports.InterfaceOptionSet;
 
-	public class SystemIntegrationServiceChannel
-	{
-		public SIService.ISystemIntegrationService GetSystemIntegrationServiceChannel(string endPointAddress)
-		{
-			System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
-			System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
-			System.ServiceModel.ChannelFactory<SIService.ISystemIntegrationService> factory = new System.ServiceModel.ChannelFactory<SIService.ISystemIntegrationService>(binding, address);
-			return factory.CreateChannel();
-		}
+    public class SystemIntegrationServiceChannel
+    {
+        public SIService.ISystemIntegrationService GetSystemIntegrationServiceChannel(string endPointAddress)
+        {
+            System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
+            System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
+            System.ServiceModel.ChannelFactory<SIService.ISystemIntegrationService> factory = new System.ServiceModel.ChannelFactory<SIService.ISystemIntegrationService>(binding, address);
+            return factory.CreateChannel();
+        }
 
-		public SIService.ILocalFileWebService GetLocalFileServiceChannel(string endPointAddress)
-		{
-			System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
-			System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
-			System.ServiceModel.ChannelFactory<SIService.ILocalFileWebService> factory = new System.ServiceModel.ChannelFactory<SIService.ILocalFileWebService>(binding, address);
-			return factory.CreateChannel();
-		}
+        public SIService.ILocalFileWebService GetLocalFileServiceChannel(string endPointAddress)
+        {
+            System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
+            System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
+            System.ServiceModel.ChannelFactory<SIService.ILocalFileWebService> factory = new System.ServiceModel.ChannelFactory<SIService.ILocalFileWebService>(binding, address);
+            return factory.CreateChannel();
+        }
 
-		public SIService.ITaskScheduleService GetTaskScheduleServiceChannel(string endPointAddress)
-		{
-			System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
-			System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
-			System.ServiceModel.ChannelFactory<SIService.ITaskScheduleService> factory = new System.ServiceModel.ChannelFactory<SIService.ITaskScheduleService>(binding, address);
-			return factory.CreateChannel();
-		}
+        public SIService.ITaskScheduleService GetTaskScheduleServiceChannel(string endPointAddress)
+        {
+            System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
+            System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
+            System.ServiceModel.ChannelFactory<SIService.ITaskScheduleService> factory = new System.ServiceModel.ChannelFactory<SIService.ITaskScheduleService>(binding, address);
+            return factory.CreateChannel();
+        }
 
         public SIService.IAgentInstructionWebService GetAgentInstructionWebServiceChannel(string endPointAddress)
         {
@@ -42,7 +42,7 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.ChannelFactory<SIService.IAgentInstructionWebService> factory = new System.ServiceModel.ChannelFactory<SIService.IAgentInstructionWebService>(binding, address);
             return factory.CreateChannel();
         }
-	}
+    }
 }
 
 namespace fensaren.Integration.SIServiceReference.SIService
