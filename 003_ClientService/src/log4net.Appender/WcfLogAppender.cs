@@ -1,20 +1,16 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Runtime.Remoting.Messaging;
 using System.ServiceModel;
-using System.Xml.Serialization;
 using fensaren.JALVEVO.Integration.AgentClientService.Core;
 using fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Messages;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Clients;
-using log4net.Appender;
 using log4net.Core;
 
 namespace log4net.Appender
 {
     /// <summary>
-    /// Appends log events to the configured service endpoined using WCF web service.
+    /// Appends log events to the configured service endpoint using WCF web service.
     /// </summary>
     public class WcfLogAppender : AppenderSkeleton
     {
@@ -35,7 +31,7 @@ namespace log4net.Appender
 
         /// <summary>
         /// Gets cached or creates new proxy instance for the service. Implements logic to
-        /// create and destroy proxy instance based on its current Hellth state.
+        /// create and destroy proxy instance based on its current health state.
         /// </summary>
         public WcfLogAppenderProxy ProxyInstance
         {
@@ -134,7 +130,7 @@ namespace log4net.Appender
             return wcfLogAppenderProxy;
         }
 
-        private System.Collections.Generic.List<string> EndpointNames = new System.Collections.Generic.List<string>(new string[] { "HTTPWCFLogAppenderService" });
+        private List<string> EndpointNames = new List<string>(new string[] { "HTTPWCFLogAppenderService" });
         private string currentEndpointName = "";
         /// <summary>
         /// Flushes the events from the queue by sending it to the Web Service instance.
@@ -147,26 +143,26 @@ namespace log4net.Appender
                 try
                 {
                     LoggingEventContainerMessage request = new LoggingEventContainerMessage();
-                    System.Collections.Generic.IList<LoggingEvent> logEvents;
+                    IList<LoggingEvent> logEvents;
                     lock (this.eventQueue)
                     {
                         logEvents = this.eventQueue.ToArray();
                         this.eventQueue.Clear();
                     }
-                    for (int size = 0; size < logEvents.Count; size++)
+                    for (int index = 0; index < logEvents.Count; index++)
                     {
-                        if (logEvents[size] != null)
+                        if (logEvents[index] != null)
                         {
                             LoggingEventContainer eventContainer = new LoggingEventContainer()
                             {
-                                Domain = logEvents[size].Domain,
-                                Exception = logEvents[size].GetExceptionString(),
-                                Identity = logEvents[size].Identity,
-                                LoggerName = logEvents[size].LoggerName,
-                                LogLevel = logEvents[size].Level.Name,
-                                Message = logEvents[size].RenderedMessage,
-                                ThreadName = logEvents[size].ThreadName,
-                                Timestamp = logEvents[size].TimeStamp
+                                Domain = logEvents[index].Domain,
+                                Exception = logEvents[index].GetExceptionString(),
+                                Identity = logEvents[index].Identity,
+                                LoggerName = logEvents[index].LoggerName,
+                                LogLevel = logEvents[index].Level.Name,
+                                Message = logEvents[index].RenderedMessage,
+                                ThreadName = logEvents[index].ThreadName,
+                                Timestamp = logEvents[index].TimeStamp
                             };
                             request.EventContainer.Add(eventContainer);
                         }

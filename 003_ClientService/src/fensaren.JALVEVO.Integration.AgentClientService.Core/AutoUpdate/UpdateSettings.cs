@@ -170,13 +170,13 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.AutoUpdate
         /// <returns></returns>
         private static XmlAttribute GetAttribute(XmlNode xmlNode, string key, bool createNonExistent)
         {
-            XmlAttribute attrit = xmlNode.Attributes[key];
-            if (attrit == null && createNonExistent)
+            XmlAttribute attribute = xmlNode.Attributes[key];
+            if (attribute == null && createNonExistent)
             {
-                attrit = xmlNode.OwnerDocument.CreateAttribute(key);
-                xmlNode.Attributes.Append(attrit);
+                attribute = xmlNode.OwnerDocument.CreateAttribute(key);
+                xmlNode.Attributes.Append(attribute);
             }
-            return attrit;
+            return attribute;
         }
 
         /// <summary>
@@ -187,14 +187,14 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.AutoUpdate
         /// <param name="value">The value.</param>
         private static void SetAttribute(XmlNode xmlNode, string key, string value)
         {
-            XmlAttribute attrit = xmlNode.Attributes[key];
-            if (attrit == null)
+            XmlAttribute attribute = xmlNode.Attributes[key];
+            if (attribute == null)
             {
-                attrit = xmlNode.OwnerDocument.CreateAttribute(key);
-                xmlNode.Attributes.Append(attrit);
+                attribute = xmlNode.OwnerDocument.CreateAttribute(key);
+                xmlNode.Attributes.Append(attribute);
             }
 
-            attrit.Value = value;
+            attribute.Value = value;
 
         }
     }

@@ -92,11 +92,11 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.Batches
 
         private void RunProc()
         {
-            int i = (CHECK_TIME_INTERVAL / SLEEP_TIME_INTERVAL);
+            int sleepCount = CHECK_TIME_INTERVAL / SLEEP_TIME_INTERVAL;
 
             while (!bExit)
             {
-                for (int itmp = 0; itmp < i; itmp++)
+                for (int i = 0; i < sleepCount; i++)
                 {
                     if (bExit)
                     {
@@ -208,27 +208,27 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.Batches
                     {
                         // Try to kill batch child processes like ping, ...
                         // P.Kill() will NOT terminate the child processes
-                        Process tkill = new Process();
-                        tkill.StartInfo = new ProcessStartInfo("Taskkill.exe"
+                        Process taskKill = new Process();
+                        taskKill.StartInfo = new ProcessStartInfo("Taskkill.exe"
                             , string.Format("/PID {0} /F /T", p.Id));
-                        tkill.StartInfo.UseShellExecute = false; // not use system shell
-                        tkill.StartInfo.CreateNoWindow = true; // hide the screen
-                        tkill.Start();
-                        tkill.Dispose();
+                        taskKill.StartInfo.UseShellExecute = false; // not use system shell
+                        taskKill.StartInfo.CreateNoWindow = true; // hide the screen
+                        taskKill.Start();
+                        taskKill.Dispose();
 
                         // Kill batch manager process
-                        Process tp = Process.GetProcessById(p.Id);
+                        Process batchProcess = Process.GetProcessById(p.Id);
 
                         // wait for 10 second to let process to handle kill event
                         Thread.Sleep(10000);
 
                         // check process whether it's killed
-                        if (!tp.HasExited)
+                        if (!batchProcess.HasExited)
                         {
                             success = false;
                             p.Kill();
                         }
-                        tp.Dispose();
+                        batchProcess.Dispose();
 
                         msg = string.Format("The batch command for AgentBatchId={0}, BatchName='{1}' has been killed because it takes longer than {2} minute(s).", agentBatch.AgentBatchId, agentBatch.BatchName, agentBatch.RunTimeOut);
                         JALVEVOLogging.DefaultInstance.Log(msg);

@@ -412,8 +412,8 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
                             {
                                 passWord = string.Empty;
                             }
-                            var help = new CommonLib.Helpers.NetworkShareHelpers(serverName, shareFolderName, userName, passWord);
-                            int result = help.Connect();
+                            var networkShare = new CommonLib.Helpers.NetworkShareHelpers(serverName, shareFolderName, userName, passWord);
+                            int result = networkShare.Connect();
                             CommonLib.Helpers.JALVEVOLogging.DefaultInstance.Log(String.Format("Login result: {0}", result));
                         }
                     }

@@ -11,7 +11,6 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
     {
         private const int MAX_WATCHING_NETWORK_PATH_COUNT = 39;
         private const string FILE_LIST_WATCHER_KEY = "$FileListWatcher$";
-        private bool BExit = false;
 
         public TimeSpan StartWorkingTime { get; set; }
         public TimeSpan EndWorkingTime { get; set; }
@@ -49,7 +48,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
             // trim path text
             path = path.Trim();
 
-            var normalizedPath = string.Format("{0}", path);
+            var normalizedPath = path;
             bool isNew = false;
             FileWatcher fw = null;
 
