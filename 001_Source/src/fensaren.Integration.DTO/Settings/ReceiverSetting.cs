@@ -1,72 +1,38 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
-using fensaren.JALVEVO.Integration.Core;
 
 namespace fensaren.Integration.DTO.Settings
 {
     [DataContract]
-    public class ReceiverChainSetting
+    public class ReceiverSetting
     {
-        [DataMember]
-        public int ChainSettingId { get; set; }
+        public ReceiverSetting()
+        {
+            ReceiverChainSettings = new List<ReceiverChainSetting>();
+            ReceiverPropertySettings = new List<ReceiverPropertySetting>();
+            ReceiverSettingValues = new List<ReceiverSettingValue>();
+        }
 
         [DataMember]
         public int ReceiverSettingId { get; set; }
-
         [DataMember]
-        public int ChainId { get; set; }
-
+        public int ReceiverId { get; set; }
         [DataMember]
+        public string SettingName { get; set; }
+        [DataMember]
+        public string SettingDescription { get; set; }
+        [DataMember]
+        public string SettingType { get; set; }
+        [DataMember]
+        public int SettingLevel { get; set; }
+        [DataMember]
+        public List<ReceiverPropertySetting> ReceiverPropertySettings { get; set; }
+        [DataMember]
+        public List<ReceiverChainSetting> ReceiverChainSettings { get; set; }
+
         public string SettingValue { get; set; }
+        public bool? Mandatory { get; set; }
+        public List<ReceiverSettingValue> ReceiverSettingValues { get; set; }
 
-        [DataMember]
-        public int InterfaceId { get; set; }
-    }
-
-    [DataContract]
-    public class ReceiverPropertySetting
-    {
-        [DataMember]
-        public int PropertySettingId { get; set; }
-
-        [DataMember]
-        public int ReceiverSettingId { get; set; }
-
-        [DataMember]
-        public System.Guid PropertyId { get; set; }
-
-        [DataMember]
-        public string SettingValue { get; set; }
-
-        [DataMember]
-        public int InterfaceId { get; set; }
-    }
-
-    [DataContract]
-    public class ReceiverSettingValueDetail
-    {
-        [DataMember]
-        public int ReceiverSettingValueId { get; set; }
-
-        [DataMember]
-        public string DetailData { get; set; }
-    }
-
-    [DataContract]
-    public class ReceiverSettingValue
-    {
-        [DataMember]
-        public int ReceiverSettingValueId { get; set; }
-
-        [DataMember]
-        public int ReceiverSettingId { get; set; }
-
-        [DataMember]
-        public int ValueId { get; set; }
-
-        [DataMember]
-        public string ValueName { get; set; }
-
-        [DataMember]
-        public ReceiverSettingValueDetail SettingValueDetail { get; set; }
     }
 }
