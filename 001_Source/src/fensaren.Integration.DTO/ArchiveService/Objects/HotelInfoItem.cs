@@ -13,7 +13,7 @@ namespace fensaren.Integration.DTO.ArchiveService.Objects
 
         //cargobay + entry + subentry
         public static string CARGOBAY_ABSOLUTE_PATH = ConfigHelper.GetConfigProperty("CargobayFolder",typeof(ConfigHelper));
-        private const string COPPIED_FOLDER_NAME = @"Data\Copied";
+        private const string COPIED_FOLDER_NAME = @"Data\Copied";
         private const string INBOX_FOLDER_NAME = @"Data\Inbox";
         public const string COPIED_FOLDER_DATE_FORMAT = "yyyyMMdd";
         public HotelInfoItem()
@@ -73,7 +73,7 @@ namespace fensaren.Integration.DTO.ArchiveService.Objects
         {
             get
             {
-                return Path.Combine(CargoBayLocation, COPPIED_FOLDER_NAME);
+                return Path.Combine(CargoBayLocation, COPIED_FOLDER_NAME);
             }
             set
             {
