@@ -121,14 +121,14 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core
         private static void InitializeWatchers(AgentConfig agentConfig)
         {
             FileWatcherManager.ClearWatcher();
-            var st = agentConfig.StartTime.TimeOfDay;
-            var et = agentConfig.EndTime.TimeOfDay;
-            if (et.TotalMinutes == 0)
+            var startTime = agentConfig.StartTime.TimeOfDay;
+            var endTime = agentConfig.EndTime.TimeOfDay;
+            if (endTime.TotalMinutes == 0)
             {
-                st = TimeSpan.FromHours(6.25);
-                et = TimeSpan.FromHours(12.25);
+                startTime = TimeSpan.FromHours(6.25);
+                endTime = TimeSpan.FromHours(12.25);
             }
-            FileWatcherManager.SetWorkingTime(st, et);
+            FileWatcherManager.SetWorkingTime(startTime, endTime);
             
             foreach (var filePattern in agentConfig.FilePatterns)
             {
@@ -221,21 +221,21 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core
         static void m_agentServiceClient_OnAgentConfigChanged(object sender, AgentConfigChangedNotifyMessage e)
         {
             JALVEVOLogging.DefaultInstance.Log("Agent Configuration received from Agent Server.");
-            int configOffset = AgentConfig != null ? (int) AgentConfig.CompareTo(e.NewConfig) : (int) AgentConfigChangedOption.All;
+            int changedParts = AgentConfig != null ? (int) AgentConfig.CompareTo(e.NewConfig) : (int) AgentConfigChangedOption.All;
             AgentConfig = e.NewConfig;
             AgentInstructionManager.AgentConfiguration = AgentConfig;
-            if ((configOffset & (int) AgentConfigChangedOption.FileLogins) == (int) AgentConfigChangedOption.FileLogins)
+            if ((changedParts & (int) AgentConfigChangedOption.FileLogins) == (int) AgentConfigChangedOption.FileLogins)
             {
                 FileWatcher.AgentFileLogins = AgentConfig.AgentFileLogins;
             }
-            if ((configOffset & (int) AgentConfigChangedOption.Watcher) == (int) AgentConfigChangedOption.Watcher)
+            if ((changedParts & (int) AgentConfigChangedOption.Watcher) == (int) AgentConfigChangedOption.Watcher)
             {
                 JALVEVOLogging.DefaultInstance.Log("Agent files configuration changed, initializing watchers...");
                 FileWatcherStateManager.Init();
                 InitializeWatchers(AgentConfig);
                 JALVEVOLogging.DefaultInstance.Log("Watchers initialization done.");
             }
-            if ((configOffset & (int) AgentConfigChangedOption.Batch) == (int) AgentConfigChangedOption.Batch)
+            if ((changedParts & (int) AgentConfigChangedOption.Batch) == (int) AgentConfigChangedOption.Batch)
             {
                 JALVEVOLogging.DefaultInstance.Log("Batch configuration changed, initializing batch...");
                 InitializeBatches(AgentConfig.Batches);
@@ -246,7 +246,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core
                 AgentServiceClient.ClientConfigurationApplied(e.NewConfig.AgentKey);
             }
 
-            if ((configOffset & (int)AgentConfigChangedOption.UpdateChannel) == (int)AgentConfigChangedOption.UpdateChannel)
+            if ((changedParts & (int)AgentConfigChangedOption.UpdateChannel) == (int)AgentConfigChangedOption.UpdateChannel)
             {
                 var settings = new Settings(Path.Combine(AssemblyHelpers.ExecutableFolderPath, "config.xml"));
                 settings["UpdateChannel"] = e.NewConfig.UpdateChannel;

@@ -55,9 +55,9 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 		/// <param name="config"></param>
 		public override void SetWatcherConfig(FileWatcherConfig config)
 		{
-			int ind = this.FileWatcherConfigs.FindIndex(c => c.Path == config.Path);
-			if (ind != -1)
-				this.FileWatcherConfigs[ind] = config;
+			int index = this.FileWatcherConfigs.FindIndex(c => c.Path == config.Path);
+			if (index != -1)
+				this.FileWatcherConfigs[index] = config;
 			else
 				this.FileWatcherConfigs.Add(config);
 		}

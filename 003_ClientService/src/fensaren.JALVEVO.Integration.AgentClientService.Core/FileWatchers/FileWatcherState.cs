@@ -67,9 +67,9 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
                 (stateObject.FileInfo.CreatedTime > stateObject.FileInfo.ModifiedTime ? stateObject.FileInfo.CreatedTime : stateObject.FileInfo.ModifiedTime) < minDate)
                 .Select(stateObject => stateObject.FilePath).ToList();
 
-            foreach (string fileWatcher in deleteList)
+            foreach (string filePath in deleteList)
             {
-                FileWatcherStates.Remove(fileWatcher);
+                FileWatcherStates.Remove(filePath);
             }
         }
 
@@ -163,7 +163,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 
                 if (states != null)
                 {
-                    results = states.ToDictionary((x) => { return x.FilePath; }, (x) => { return x; });
+                    results = states.ToDictionary(x => x.FilePath);
                 }
             }
 
@@ -194,7 +194,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
             // remove unwanted information
             FilterStateData();
 
-            bool result = FileSerializeHelpers.SerializeObject<List<FileWatcherState>>(fileWatcherStates.Values.Select(stateObject => { return stateObject; }).ToList(), filePath);
+            bool result = FileSerializeHelpers.SerializeObject<List<FileWatcherState>>(fileWatcherStates.Values.ToList(), filePath);
 
             if (result)
             {
