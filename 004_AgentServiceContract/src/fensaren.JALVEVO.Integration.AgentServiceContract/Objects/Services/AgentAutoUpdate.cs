@@ -52,8 +52,8 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services {
 
         public double VersionNumber {
             get {
-                var culture = CultureInfo.CurrentCulture.NumberFormat;
-                return Double.Parse(String.Format("{0}{1}{2}", Version, culture.CurrencyDecimalSeparator, String.Format("{0}{1}{2}", MajorBuildString, MinorBuild1String, MinorBuild2String)));
+                var numberFormat = CultureInfo.CurrentCulture.NumberFormat;
+                return Double.Parse(String.Format("{0}{1}{2}", Version, numberFormat.CurrencyDecimalSeparator, String.Format("{0}{1}{2}", MajorBuildString, MinorBuild1String, MinorBuild2String)));
             }
         }
 

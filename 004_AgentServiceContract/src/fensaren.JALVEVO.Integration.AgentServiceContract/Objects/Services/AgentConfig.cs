@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Security.Principal;
 
 namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services {
     public class AgentConfig {
@@ -13,7 +12,7 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services {
             ServerName = String.Empty;
             ServerCredential = new NetworkCredential(String.Empty, String.Empty);
             TimeInterval = 0;
-            NotOlderThen = 1; // Set to 1 for default behaivour
+            NotOlderThen = 1; // Set to 1 for default behaviour
             AgentVersion = string.Empty;
             UpdateChannel = "Default";
 
@@ -50,13 +49,13 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services {
             samePattern &= (FilePatterns == null || configObject.FilePatterns != null);
             if (samePattern) {
                 samePattern &= FilePatterns.Count == configObject.FilePatterns.Count;
-                foreach (var thisFilePatten in FilePatterns) {
-                    var otherFilePattern = configObject.FilePatterns.FirstOrDefault(p => p.AgentFileId == thisFilePatten.AgentFileId);
+                foreach (var thisFilePattern in FilePatterns) {
+                    var otherFilePattern = configObject.FilePatterns.FirstOrDefault(p => p.AgentFileId == thisFilePattern.AgentFileId);
                     if (otherFilePattern == null) {
                         samePattern = false;
                         break;
                     }
-                    samePattern &= thisFilePatten.CompareTo(otherFilePattern);
+                    samePattern &= thisFilePattern.CompareTo(otherFilePattern);
                     if (!samePattern) break;
                 }
             }
