@@ -48,7 +48,6 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
             // trim path text
             path = path.Trim();
 
-            var normalizedPath = path;
             bool isNew = false;
             FileWatcher fw = null;
 
@@ -57,9 +56,9 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
                 // Path include IP or IPv6 addresses (like \\192.168.0.1\folder1 or \\FE80::200:3FFF:FE0F:7428\a) 
                 // is not supported by Native FileSystemWatcher
                 // Only DNS Names (like \\AppDB\c$) are supported.
-                if (m_fileWatchers.ContainsKey(normalizedPath))
+                if (m_fileWatchers.ContainsKey(path))
                 {
-                    fw = m_fileWatchers[normalizedPath];
+                    fw = m_fileWatchers[path];
                 }
                 else
                 {
@@ -76,7 +75,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
                     };
 
                     fw.OnFileInfoChanged += new FileWatcherFileInfoChangedEventHandler(fileWatcher_OnFileInfoChanged);
-                    m_fileWatchers.Add(normalizedPath, fw);
+                    m_fileWatchers.Add(path, fw);
                     isNew = true;
                 }
 
