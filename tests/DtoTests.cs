@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using fensaren.Integration.DTO.ArchiveService.ObjectContainers;
 using fensaren.Integration.DTO.ArchiveService.Objects;
+using fensaren.Integration.DTO.ImportStatus;
 using fensaren.Integration.DTO.Notes;
 using InterfaceSettings = fensaren.JALVEVO.Integration.Core.Settings.InterfaceObjects.Settings;
 using Xunit;
@@ -58,6 +59,15 @@ namespace Backend.Tests
             Assert.True(first.IsSessionInitialized);
             Assert.NotEqual(first.SessionKey, same.SessionKey);
             Assert.False(first.IsSent);
+        }
+
+        [Fact]
+        public void TimesOfTheAfternoonKeepTheirHour()
+        {
+            var afternoon = new DateTime(2026, 1, 31, 15, 30, 5);
+
+            Assert.Equal("2026-01-31 15:30", new ImportStatusMissing { StatusTTL = afternoon }.StatusTTLString);
+            Assert.Equal("20260131153005", afternoon.ToString(fensaren.Integration.DTO.Common.NewFileNameFormat));
         }
 
         [Fact]

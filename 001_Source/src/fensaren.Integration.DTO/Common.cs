@@ -6,11 +6,11 @@ namespace fensaren.Integration.DTO
 {
     public static class Common
     {
-        public static string NewFileNameFormat = "yyyyMMddhhmmsss";
+        public static string NewFileNameFormat = "yyyyMMddHHmmsss";
         public static string ToEnumStringFormat = "G";
         public static string ReceiverString = "Receiver.";
         public static string YearMonthDateFormat = "yyyy-MM-dd";
-        public static string YearMonthDateTimeFormat = "yyyy-MM-dd hh:mm";
+        public static string YearMonthDateTimeFormat = "yyyy-MM-dd HH:mm";
         public static char CommaChar = ',';
         public static char CommaSemicolon = ';';
 
