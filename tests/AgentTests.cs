@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
+using System.Xml;
 using fensaren.JALVEVO.Integration.AgentClientService.Core;
+using fensaren.JALVEVO.Integration.AgentClientService.Core.AutoUpdate;
 using fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Messages;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Clients;
@@ -40,6 +42,7 @@ namespace Backend.Tests
             File.WriteAllText(Path.Combine(SalesFolder, "sales-1.csv"), "1,2,3");
             File.WriteAllText(Path.Combine(SalesFolder, "sales-empty.csv"), "");
             File.WriteAllText(Path.Combine(SalesFolder, "other.csv"), "not matching");
+            File.WriteAllText(Path.Combine(SalesFolder, "late-1.csv"), "folder typed with a blank");
             File.WriteAllText(Path.Combine(SalesFolder, "sales-old.csv"), "too old");
             File.SetLastWriteTime(Path.Combine(SalesFolder, "sales-old.csv"), DateTime.Now.AddDays(-3));
             File.WriteAllText(Path.Combine(ReportFolder, "report-a.txt"), "report");
@@ -110,6 +113,7 @@ namespace Backend.Tests
             {
                 AgentFileId = 12, SourcePattern = "report*.txt", FolderPath = { ReportFolder }, DeleteAfterDone = true
             });
+            config.FilePatterns.Add(new AgentConfigFilePattern { AgentFileId = 13, SourcePattern = "late*.csv", FolderPath = { SalesFolder + " " } });
             config.Batches.Add(batch);
             return config;
         }
@@ -202,6 +206,8 @@ namespace Backend.Tests
             Assert.Null(m_run.Uploaded("hotel_sales-empty.csv"));
             Assert.Null(m_run.Uploaded("other.csv"));
             Assert.Null(m_run.Uploaded("hotel_sales-old.csv"));
+            Assert.Null(m_run.Uploaded("late-1.csv"));
+            Assert.True(TestServers.Logged("No file pattern of the configuration matches " + Path.Combine(m_run.SalesFolder, "late-1.csv")));
         }
 
         [Fact]
@@ -252,6 +258,14 @@ namespace Backend.Tests
             Assert.Equal("new a", File.ReadAllText(Path.Combine(m_run.AgentFolder, "update-a.txt")));
             Assert.Equal("new b", File.ReadAllText(Path.Combine(m_run.AgentFolder, "update-b.txt")));
             Assert.Empty(Directory.GetFiles(Path.Combine(m_run.AgentFolder, "Inbox")));
+
+            var updateXml = Path.Combine(TestServers.NewFolder("update"), UpdateSettings.UPDATE_XML_FILE_NAME);
+            File.WriteAllText(updateXml, "<updates>");
+            Assert.Throws<XmlException>(() => new UpdateSettings(updateXml, false));
+            var settings = new UpdateSettings(updateXml, true);
+            File.Delete(updateXml);
+            Directory.CreateDirectory(updateXml);
+            Assert.Throws<UnauthorizedAccessException>(() => settings["1"] = new AgentAutoUpdateDetail { UpdateDetailId = 1 });
         }
     }
 }

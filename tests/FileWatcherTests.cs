@@ -26,10 +26,17 @@ namespace Backend.Tests
                 {
                     manager.AddWatcher(string.Format(@"\\nohost{0}\share", i), "*.csv", 1);
                 }
-                var watcher = manager.AddWatcher(folder, "*.csv", 0);
+                var watcher = manager.AddWatcher(@"\\nohost39\share", "*.csv", 0);
+                // the share cannot be reached here: the file list watcher polls a local folder in its place
+                watcher.GetWatcherConfig(@"\\nohost39\share").Path = folder;
+                var local = TestServers.NewFolder("local");
+                var localWatcher = manager.AddWatcher(local, "*.csv", 0);
                 manager.ProcessExistentFiles();
+                manager.SetWorkingTime(TimeSpan.Zero, TimeSpan.FromDays(1).Subtract(TimeSpan.FromSeconds(1)));
 
                 Assert.IsType<FileListWatcher>(watcher);
+                Assert.IsNotType<FileListWatcher>(localWatcher);
+                Assert.Same(localWatcher, manager.AddWatcher(local, "*.txt", 0));
                 Assert.True(watcher.InWorkingTime("night.csv", Path.Combine(folder, "night.csv")));
                 TestServers.WaitFor(() => { lock (reported) return reported.Count > 0; }, 90, "the file list watcher");
                 var change = reported.Single();

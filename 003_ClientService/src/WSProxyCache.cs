@@ -128,11 +128,11 @@ public class WSProxyCache
     /// <returns></returns>
     public WSRequestMessage GetRequestObject(string messageKey)
     {
-        if (!this.Requests.ContainsKey(messageKey))
+        WSRequestMessage cacheRequest;
+        if (!this.Requests.TryGetValue(messageKey, out cacheRequest))
         {
             return null;
         }
-        WSRequestMessage cacheRequest = Requests[messageKey];
         if (DateTime.Now.AddMinutes(-CACHE_TIME_OUT) > cacheRequest.SentTime)
         {
             this.Requests.TryRemove(cacheRequest.MessageKey, out cacheRequest);
@@ -148,17 +148,17 @@ public class WSProxyCache
     /// <returns></returns>
     public WSResponseMessage GetResponseObject(string messageKey)
     {
-        if (!this.Responses.ContainsKey(messageKey))
+        WSResponseMessage cacheResponse;
+        if (!this.Responses.TryGetValue(messageKey, out cacheResponse))
         {
             return null;
         }
-        WSResponseMessage cacheResponse = Responses[messageKey];
         if (DateTime.Now.AddMinutes(-CACHE_TIME_OUT) > cacheResponse.ReceivedTime)
         {
             Responses.TryRemove(cacheResponse.MessageKey, out cacheResponse);
             return null;
         }
-        return this.Responses[messageKey];
+        return cacheResponse;
     }
 
     /// <summary>
@@ -188,7 +188,7 @@ public class WSProxyCache
         {
             return null;
         }
-        WSRequestMessage removedRequest = Requests[messageKey];
+        WSRequestMessage removedRequest;
         Requests.TryRemove(messageKey, out removedRequest);
         return removedRequest;
     }
@@ -215,9 +215,9 @@ public class WSProxyCache
         {
             return null;
         }
-        WSResponseMessage response = Responses[messageKey];
+        WSResponseMessage response;
         Responses.TryRemove(messageKey, out response);
-        if (alsoRemoveRequest)
+        if (alsoRemoveRequest && response != null)
         {
             if (response.RequestMessage != null)
             {

@@ -368,6 +368,12 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core
             var folderPath = watcherConfig.Path.ToLower();
             var currentFilePattern = AgentConfig.FilePatterns.FirstOrDefault(p => p.SourcePattern == e.FileInfo.MatchedPattern
                 && p.FolderPath != null && p.FolderPath.FirstOrDefault(s => s.ToLower() == folderPath) != null);
+            if (currentFilePattern == null)
+            {
+                JALVEVOLogging.DefaultInstance.Log("No file pattern of the configuration matches " + e.FileInfo.WatcherFileInfo.FullName);
+                e.Handled = true;
+                return;
+            }
 
             //after that uploaded file will have another NAME, no more 'watcher.FileName'!
             var targetFileName = !string.IsNullOrWhiteSpace(currentFilePattern.TargetPattern) ? currentFilePattern.TargetPattern : e.FileInfo.WatcherFileInfo.Name;

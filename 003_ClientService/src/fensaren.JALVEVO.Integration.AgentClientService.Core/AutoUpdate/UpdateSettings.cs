@@ -90,6 +90,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.AutoUpdate
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
@@ -153,6 +154,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.AutoUpdate
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
             }
         }

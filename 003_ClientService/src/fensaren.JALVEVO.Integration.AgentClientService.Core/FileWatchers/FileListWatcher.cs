@@ -222,9 +222,11 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 				foreach (string dirKey in dirKeys)
 				{
 
-					if (this.WatcherFiles.ContainsKey(dirKey))
+					Dictionary<string, FileWatcherFileInfo> files;
+					lock (this.WatcherFiles)
+						this.WatcherFiles.TryGetValue(dirKey, out files);
+					if (files != null)
 					{
-						var files = this.WatcherFiles[dirKey];
 						string[] fileKeys;
 						lock (this.WatcherFiles)
 							fileKeys = files.Keys.ToArray();
@@ -249,8 +251,8 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 							{
 								// remove it
 								lock (this.WatcherFiles)
-									files.Remove(fileInfo.WatcherFileInfo.Name);
-								JALVEVOLogging.DefaultInstance.Log(string.Format("Removing watched file: {0}", fileInfo.WatcherFileInfo.FullName));
+									files.Remove(fileKeys[fi]);
+								JALVEVOLogging.DefaultInstance.Log(string.Format("Removing watched file: {0}", Path.Combine(dirKey, fileKeys[fi])));
 							}
 							else
 							{
@@ -331,25 +333,26 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 							foreach (var fileInfo in dirInfo.GetFiles(string.IsNullOrWhiteSpace(filter) ? "*.*" : filter))
 							{
 								bool bChanged = false;
-								if (watcherFileInfos.ContainsKey(fileInfo.Name))
-								{
-									FileWatcherFileInfoHistory watcherFileInfo =
-										watcherFileInfos[fileInfo.Name].FileInfoHistory
-										.OrderByDescending(p => p.WatcherFileInfo.ModifiedTime)
-										.FirstOrDefault();
-									if (watcherFileInfo != null && watcherFileInfo.WatcherFileInfo != null)
+								lock (this.WatcherFiles)
+									if (watcherFileInfos.ContainsKey(fileInfo.Name))
 									{
-										if (watcherFileInfo.WatcherFileInfo.CreatedTime != fileInfo.CreationTime ||
-											 watcherFileInfo.WatcherFileInfo.ModifiedTime != fileInfo.LastWriteTime ||
-											 watcherFileInfo.WatcherFileInfo.FileSize != fileInfo.Length ||
-											 watcherFileInfo.WatcherFileInfo.Exist != fileInfo.Exists)
-											bChanged = true;
+										FileWatcherFileInfoHistory watcherFileInfo =
+											watcherFileInfos[fileInfo.Name].FileInfoHistory
+											.OrderByDescending(p => p.WatcherFileInfo.ModifiedTime)
+											.FirstOrDefault();
+										if (watcherFileInfo != null && watcherFileInfo.WatcherFileInfo != null)
+										{
+											if (watcherFileInfo.WatcherFileInfo.CreatedTime != fileInfo.CreationTime ||
+												 watcherFileInfo.WatcherFileInfo.ModifiedTime != fileInfo.LastWriteTime ||
+												 watcherFileInfo.WatcherFileInfo.FileSize != fileInfo.Length ||
+												 watcherFileInfo.WatcherFileInfo.Exist != fileInfo.Exists)
+												bChanged = true;
+										}
 									}
-								}
-								else
-								{
-									bChanged = true;
-								}
+									else
+									{
+										bChanged = true;
+									}
 								if (bChanged)
 								{
 									this.FileChanged(fileInfo.Name, fileInfo.FullName, FileChangeType.Modified);

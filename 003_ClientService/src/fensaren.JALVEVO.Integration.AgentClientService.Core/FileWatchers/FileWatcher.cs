@@ -148,14 +148,14 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
             {
                 WatcherConfig.StartTime = startTime;
                 WatcherConfig.EndTime = endTime;
-                BWorking = WatcherConfig.StartTime > DateTime.Now.TimeOfDay || WatcherConfig.EndTime < DateTime.Now.TimeOfDay;
+                BWorking = WatcherConfig.StartTime <= DateTime.Now.TimeOfDay && WatcherConfig.EndTime >= DateTime.Now.TimeOfDay;
             }
         }
         #endregion FileWatcherBase Implementation
 
         private void DestroyWatcher()
         {
-            if (m_fileWatcher != null && m_fileWatcher.EnableRaisingEvents)
+            if (m_fileWatcher != null)
             {
                 m_fileWatcher.EnableRaisingEvents = false;
                 m_fileWatcher.Dispose();
@@ -341,7 +341,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 
         private void InitWatcher()
         {
-            if (m_fileWatcher != null && m_fileWatcher.EnableRaisingEvents)
+            if (m_fileWatcher != null)
             {
                 m_fileWatcher.EnableRaisingEvents = false;
                 m_fileWatcher.Dispose();
@@ -362,9 +362,9 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
                     {
                         Directory.CreateDirectory(path);
                     }
-                    if (path.EndsWith("\\"))
+                    if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        path += "\\";
+                        path += Path.DirectorySeparatorChar;
                     }
                 }
                 catch (IOException ex)

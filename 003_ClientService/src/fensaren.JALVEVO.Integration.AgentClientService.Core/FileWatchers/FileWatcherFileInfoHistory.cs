@@ -23,7 +23,7 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
 		public FileWatcherFileInfoHistory() : this(string.Empty, null, WatcherFileState.Normal) { }
 		public FileWatcherFileInfoHistory(string fileName, FileInfo fileInfo, WatcherFileState fileState)
 		{
-			this.WatcherFileInfo = new FileInfoItem();
+			this.WatcherFileInfo = new FileInfoItem() { FileName = fileName };
 			if (fileInfo != null)
 			{
 				this.WatcherFileInfo.FileName = fileInfo.Name;

@@ -51,7 +51,8 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.FileWatchers
             bool isNew = false;
             FileWatcher fw = null;
 
-            if (m_fileWatchers.Keys.Count(p => p.StartsWith(@"\\")) < MAX_WATCHING_NETWORK_PATH_COUNT)
+            if (m_fileWatchers.ContainsKey(path) || !path.StartsWith(@"\\")
+                || m_fileWatchers.Keys.Count(p => p.StartsWith(@"\\")) < MAX_WATCHING_NETWORK_PATH_COUNT)
             {
                 // Path include IP or IPv6 addresses (like \\192.168.0.1\folder1 or \\FE80::200:3FFF:FE0F:7428\a) 
                 // is not supported by Native FileSystemWatcher

@@ -376,7 +376,14 @@ namespace fensaren.JALVEVO.Integration.AgentClientService.Core.WebServices
             switch (State)
             {
                 case CommunicationState.Opened:
-                    Close();
+                    try
+                    {
+                        Close();
+                    }
+                    catch (Exception)
+                    {
+                        Abort();
+                    }
                     break;
                 case CommunicationState.Faulted:
                     Abort();
