@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Messages;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Builders;
 using fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services;
@@ -18,6 +20,8 @@ namespace Backend.Tests
             Assert.Equal(new[] { "/a", "/b" }, commands[0].CommandArguments.Select(a => a.ArgumentValue).ToArray());
             Assert.Empty(commands[2].CommandArguments);
             Assert.Empty(InstructionCommandBuilder.BuildInstructionCommands(""));
+            var copy = InstructionCommandBuilder.BuildInstructionCommands("=;copy=/a=b,/c").Single();
+            Assert.Equal(new[] { "/a=b", "/c" }, copy.CommandArguments.Select(a => a.ArgumentValue).ToArray());
         }
 
         [Fact]
@@ -30,6 +34,7 @@ namespace Backend.Tests
             Assert.Equal(AgentConfigCompareResult.Same, original.CompareTo(SampleConfig()));
             Assert.Equal(AgentConfigCompareResult.DifferentPatternConfig, original.CompareTo(patternChanged));
             Assert.Equal(AgentConfigCompareResult.DifferentBatchConfig, original.CompareTo(batchChanged));
+            Assert.Equal(AgentConfigCompareResult.Same, new AgentConfig { FilePatterns = null }.CompareTo(new AgentConfig { FilePatterns = null }));
         }
 
         [Fact]
@@ -44,6 +49,25 @@ namespace Backend.Tests
             Assert.Equal("1.0002.0010.0000", newer.VersionString);
             Assert.True(new AgentGetAutoUpdateRequestMessage { Version = 1, MajorBuild = 2, MinorBuild1 = 9 }.VersionNumber < newer.VersionNumber);
             Assert.Equal(older.VersionNumber, new AgentGetAutoUpdateRequestMessage { Version = 1, MajorBuild = 2, MinorBuild1 = 9 }.VersionNumber);
+            Assert.Equal("1.0002.0010.0000", new AgentGetAutoUpdateRequestMessage { Version = 1, MajorBuild = 2, MinorBuild1 = 10 }.VersionString);
+        }
+
+        [Fact]
+        public void VersionNumberReadsTheNumberSeparatorOfTheCulture()
+        {
+            var culture = (CultureInfo)CultureInfo.GetCultureInfo("en-US").Clone();
+            culture.NumberFormat.CurrencyDecimalSeparator = ",";
+            var previous = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = culture;
+            try
+            {
+                Assert.Equal(1.000200100003, new AgentAutoUpdate { Version = 1, MajorBuild = 2, MinorBuild1 = 10, MinorBuild2 = 3 }.VersionNumber);
+                Assert.Equal(1.000200100003, new AgentGetAutoUpdateRequestMessage { Version = 1, MajorBuild = 2, MinorBuild1 = 10, MinorBuild2 = 3 }.VersionNumber);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = previous;
+            }
         }
 
         private static AgentConfig SampleConfig()

@@ -45,7 +45,7 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Messages
             get
             {
                 return string.Format("{0}.{1}.{2}.{3}", 
-                    this.Version, this.MajorBuild, this.MinorBuild1String, this.MinorBuild2String);
+                    this.Version, this.MajorBuildString, this.MinorBuild1String, this.MinorBuild2String);
             }
         }
 
@@ -55,7 +55,7 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Messages
             {
                 NumberFormatInfo nfi = CultureInfo.CurrentCulture.NumberFormat;
                 return double.Parse(string.Format(
-                        "{0}{1}{2}", this.Version, nfi.CurrencyDecimalSeparator,
+                        "{0}{1}{2}", this.Version, nfi.NumberDecimalSeparator,
                         string.Format(
                             "{0}{1}{2}", 
                             this.MajorBuildString, this.MinorBuild1String,

@@ -40,7 +40,7 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Builders
 
             foreach (string cmdDef in cmdDefs)
             {
-                string[] cmdSet = cmdDef.Split(new[] { '=' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] cmdSet = cmdDef.Split(new[] { '=' }, 2);
                 string commandName = cmdSet[0].ToLower();
 
                 string dataStr = cmdSet.Length > 1 ? cmdSet[1] : string.Empty;

@@ -53,7 +53,7 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services {
         public double VersionNumber {
             get {
                 var numberFormat = CultureInfo.CurrentCulture.NumberFormat;
-                return Double.Parse(String.Format("{0}{1}{2}", Version, numberFormat.CurrencyDecimalSeparator, String.Format("{0}{1}{2}", MajorBuildString, MinorBuild1String, MinorBuild2String)));
+                return Double.Parse(String.Format("{0}{1}{2}", Version, numberFormat.NumberDecimalSeparator, String.Format("{0}{1}{2}", MajorBuildString, MinorBuild1String, MinorBuild2String)));
             }
         }
 

@@ -47,7 +47,7 @@ namespace fensaren.JALVEVO.Integration.AgentServiceContract.Objects.Services {
 
             samePattern &= (FilePatterns != null || configObject.FilePatterns == null);
             samePattern &= (FilePatterns == null || configObject.FilePatterns != null);
-            if (samePattern) {
+            if (samePattern && FilePatterns != null) {
                 samePattern &= FilePatterns.Count == configObject.FilePatterns.Count;
                 foreach (var thisFilePattern in FilePatterns) {
                     var otherFilePattern = configObject.FilePatterns.FirstOrDefault(p => p.AgentFileId == thisFilePattern.AgentFileId);
