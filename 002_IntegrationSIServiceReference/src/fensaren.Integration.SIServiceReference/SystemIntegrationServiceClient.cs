@@ -16,7 +16,9 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
             System.ServiceModel.ChannelFactory<SIService.ISystemIntegrationService> factory = new System.ServiceModel.ChannelFactory<SIService.ISystemIntegrationService>(binding, address);
-            return factory.CreateChannel();
+            SIService.ISystemIntegrationService channel = factory.CreateChannel();
+            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) => { if (factory.State == System.ServiceModel.CommunicationState.Opened) factory.Close(); };
+            return channel;
         }
 
         public SIService.ILocalFileWebService GetLocalFileServiceChannel(string endPointAddress)
@@ -24,7 +26,9 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
             System.ServiceModel.ChannelFactory<SIService.ILocalFileWebService> factory = new System.ServiceModel.ChannelFactory<SIService.ILocalFileWebService>(binding, address);
-            return factory.CreateChannel();
+            SIService.ILocalFileWebService channel = factory.CreateChannel();
+            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) => { if (factory.State == System.ServiceModel.CommunicationState.Opened) factory.Close(); };
+            return channel;
         }
 
         public SIService.ITaskScheduleService GetTaskScheduleServiceChannel(string endPointAddress)
@@ -32,7 +36,9 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
             System.ServiceModel.ChannelFactory<SIService.ITaskScheduleService> factory = new System.ServiceModel.ChannelFactory<SIService.ITaskScheduleService>(binding, address);
-            return factory.CreateChannel();
+            SIService.ITaskScheduleService channel = factory.CreateChannel();
+            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) => { if (factory.State == System.ServiceModel.CommunicationState.Opened) factory.Close(); };
+            return channel;
         }
 
         public SIService.IAgentInstructionWebService GetAgentInstructionWebServiceChannel(string endPointAddress)
@@ -40,7 +46,9 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
             System.ServiceModel.ChannelFactory<SIService.IAgentInstructionWebService> factory = new System.ServiceModel.ChannelFactory<SIService.IAgentInstructionWebService>(binding, address);
-            return factory.CreateChannel();
+            SIService.IAgentInstructionWebService channel = factory.CreateChannel();
+            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) => { if (factory.State == System.ServiceModel.CommunicationState.Opened) factory.Close(); };
+            return channel;
         }
     }
 }
