@@ -81,8 +81,9 @@ namespace Backend.Tests
             var record = Path.Combine(m_run.Folder, "sc.log");
             Environment.SetEnvironmentVariable("SC_LOG", record);
 
-            Win32ServiceHelpers.SetRecoveryOptions("backend-test", true);
-            Win32ServiceHelpers.SetRecoveryOptions("backend-test", false);
+            Assert.True(Win32ServiceHelpers.SetRecoveryOptions("backend-test", true));
+            Assert.True(Win32ServiceHelpers.SetRecoveryOptions("backend-test", false));
+            Assert.False(Win32ServiceHelpers.SetRecoveryOptions("", true));
 
             Assert.Equal(new[] { "failure backend-test reset= 86400 actions= restart/5000", "failure backend-test reset= 86400 actions=" },
                 File.ReadAllLines(record).Select(p => p.Trim()).ToArray());

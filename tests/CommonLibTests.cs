@@ -46,6 +46,7 @@ namespace Backend.Tests
 
             file.Delete();
             Assert.False(new FileInfo(file.FullName).ExistsEx());
+            Assert.False(file.IsFileLocked());
         }
 
         [Fact]

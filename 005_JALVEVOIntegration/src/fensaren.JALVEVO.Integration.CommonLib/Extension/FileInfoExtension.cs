@@ -29,6 +29,14 @@ namespace fensaren.JALVEVO.Integration.CommonLib.Extension
 
                 stream = fileInfo.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
             }
+            catch (FileNotFoundException)
+            {
+                return false;
+            }
+            catch (DirectoryNotFoundException)
+            {
+                return false;
+            }
             catch (IOException)
             {
                 return true;

@@ -17,7 +17,8 @@ namespace fensaren.JALVEVO.Integration.CommonLib.Helpers
         /// </summary>
         /// <param name="serviceName">Name of the windows service.</param>
         /// <param name="restart">set to true to reset/restart the service automatically.</param>
-        public static void SetRecoveryOptions(string serviceName, bool restart)
+        /// <returns>true when sc set the options, false when it failed (unknown service, no rights).</returns>
+        public static bool SetRecoveryOptions(string serviceName, bool restart)
         {
             using (Process process = new Process())
             {
@@ -36,7 +37,11 @@ namespace fensaren.JALVEVO.Integration.CommonLib.Helpers
 
                 process.WaitForExit();
 
+                bool succeeded = process.ExitCode == 0;
+
                 process.Close();
+
+                return succeeded;
             }
         }
     }
