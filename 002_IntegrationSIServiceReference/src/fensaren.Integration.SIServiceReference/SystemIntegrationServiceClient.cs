@@ -16,9 +16,7 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
             System.ServiceModel.ChannelFactory<SIService.ISystemIntegrationService> factory = new System.ServiceModel.ChannelFactory<SIService.ISystemIntegrationService>(binding, address);
-            SIService.ISystemIntegrationService channel = factory.CreateChannel();
-            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) => { if (factory.State == System.ServiceModel.CommunicationState.Opened) factory.Close(); };
-            return channel;
+            return CreateChannel(factory);
         }
 
         public SIService.ILocalFileWebService GetLocalFileServiceChannel(string endPointAddress)
@@ -26,9 +24,7 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
             System.ServiceModel.ChannelFactory<SIService.ILocalFileWebService> factory = new System.ServiceModel.ChannelFactory<SIService.ILocalFileWebService>(binding, address);
-            SIService.ILocalFileWebService channel = factory.CreateChannel();
-            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) => { if (factory.State == System.ServiceModel.CommunicationState.Opened) factory.Close(); };
-            return channel;
+            return CreateChannel(factory);
         }
 
         public SIService.ITaskScheduleService GetTaskScheduleServiceChannel(string endPointAddress)
@@ -36,9 +32,7 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
             System.ServiceModel.ChannelFactory<SIService.ITaskScheduleService> factory = new System.ServiceModel.ChannelFactory<SIService.ITaskScheduleService>(binding, address);
-            SIService.ITaskScheduleService channel = factory.CreateChannel();
-            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) => { if (factory.State == System.ServiceModel.CommunicationState.Opened) factory.Close(); };
-            return channel;
+            return CreateChannel(factory);
         }
 
         public SIService.IAgentInstructionWebService GetAgentInstructionWebServiceChannel(string endPointAddress)
@@ -46,8 +40,23 @@ namespace fensaren.Integration.SIServiceReference
             System.ServiceModel.BasicHttpBinding binding = new System.ServiceModel.BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(endPointAddress);
             System.ServiceModel.ChannelFactory<SIService.IAgentInstructionWebService> factory = new System.ServiceModel.ChannelFactory<SIService.IAgentInstructionWebService>(binding, address);
-            SIService.IAgentInstructionWebService channel = factory.CreateChannel();
-            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) => { if (factory.State == System.ServiceModel.CommunicationState.Opened) factory.Close(); };
+            return CreateChannel(factory);
+        }
+
+        /// <summary>
+        /// Creates a channel of the factory; the factory is closed with the channel, its only user.
+        /// </summary>
+        private static T CreateChannel<T>(System.ServiceModel.ChannelFactory<T> factory)
+        {
+            T channel = factory.CreateChannel();
+            // closing the factory closes the channel again: close it once only
+            ((System.ServiceModel.ICommunicationObject)channel).Closed += (sender, e) =>
+            {
+                if (factory.State == System.ServiceModel.CommunicationState.Opened)
+                {
+                    factory.Close();
+                }
+            };
             return channel;
         }
     }
